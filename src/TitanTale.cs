@@ -3,7 +3,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -544,7 +543,7 @@ namespace TitanTale
         protected override void OnDeactivated(object sender, EventArgs args)
         {
             Microsoft.Xna.Framework.Media.MediaPlayer.Pause();
-            Microsoft.Xna.Framework.Media.MediaPlayer.Stop();
+            NeededAssets.SoundManager.StopSong();
             base.OnDeactivated(sender, args);
         }
 
@@ -580,7 +579,7 @@ namespace TitanTale
             {
                 MediaPlayer.Pause();
             }
-            MediaPlayer.Stop();
+            NeededAssets.SoundManager.StopSong();
         }
 
         public void UnloadImages()

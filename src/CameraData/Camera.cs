@@ -148,8 +148,8 @@ namespace TitanTale.CameraData
             // Limits are set first so the new position is clamped against them.
             Limits = limit;
             Position = position;
-            // Set to the raw argument, not the clamped Position.
-            MOVE_DIFFERENCE = position;
+            // Set to the clamped Position, as Move does.
+            MOVE_DIFFERENCE = Position;
         }
     }
 }

@@ -77,6 +77,16 @@ namespace TitanTale.GUI
             this.textureName = textureName;
         }
 
+        public Button(string textureName, Vector2 location, string buttonName, object creator)
+        {
+            ButtonConstuctor(textureName, location, buttonName, creator, false, 0);
+        }
+
+        public Button(string textureName, Vector2 location, string buttonName, object creator, bool canMove)
+        {
+            ButtonConstuctor(textureName, location, buttonName, creator, canMove, 0);
+        }
+
         public Button(string textureName, Vector2 location, string buttonName, object creator, bool canMove, float maxTime)
         {
             ButtonConstuctor(textureName, location, buttonName, creator, canMove, maxTime);

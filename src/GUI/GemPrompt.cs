@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
-using Microsoft.Xna.Framework.Storage;
 
 using TitanTale.NeededAssets;
 using TitanTale.Save;
@@ -61,7 +60,7 @@ namespace TitanTale.GUI
             // One button covering the whole screen, so any tap takes the "PromptYes" action.
             this.promptCount = 1;
             this.promptButtons = new InvisibleButton[this.promptCount];
-            this.promptButtons[0] = new InvisibleButton(new Rectangle(0, 0, (int)(TitanTale.ScreenSize.X * TitanTale.ScaleSize.X), (int)(TitanTale.ScreenSize.Y * TitanTale.ScaleSize.Y)), "PromptYes", this, false);
+            this.promptButtons[0] = new InvisibleButton(new Rectangle(0, 0, (int)TitanTale.ScreenSize.X, (int)TitanTale.ScreenSize.Y), "PromptYes", this, false);
             // Reloaded on each construction and clamped so the drawing loop never reads past the
             // last part texture.
             unlockedGemParts = SaveManager.LoadGemParts();

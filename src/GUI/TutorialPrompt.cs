@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -18,7 +17,7 @@ namespace TitanTale.GUI
     {
         public Choice choice;
 
-        public TutorialPrompt(object owner) : base(owner)
+        public TutorialPrompt(object owner = null) : base(owner)
         {
             promptTexture = TextureLibrary.Instance.TutorialPrompt;
             promptButtons = new InvisibleButton[2];

@@ -8,12 +8,10 @@ using Microsoft.Xna.Framework.Input.Touch;
 using TitanTale.VillageInfo;
 using TitanTale.NeededAssests.ButtonControls;
 using TitanTale.UnitClasses;
-using TitanTale.UnitClasses.Weapon;
 using TitanTale.UnitClasses.Abilities;
 using TitanTale.UnitClasses.Abilities.Powers;
 using TitanTale.CameraData;
 using TitanTale.Enums;
-using TitanTale.NeededAssests.Singletons;
 using TitanTale.Levels;
 using TitanTale.GUI;
 using TitanTale.NeededAssests;
@@ -722,7 +720,7 @@ namespace TitanTale.NeededAssets
             Pause(true);
         }
 
-        public virtual void SetUpPauseMenu(GameController controller, CampaignController chapterSelect)
+        public virtual void SetUpPauseMenu(GameController controller, CampaignController chapterSelect = null)
         {
             pauseMenu = new Menu( controller, chapterSelect);
         }

@@ -268,9 +268,7 @@ namespace TitanTale.NeededAssets
 
         public static SoundEffect GetDeathSound()
         {
-            // Random.Next excludes its upper bound, so only 0 or 1 can come back and only the
-            // first two dying sounds are ever chosen.
-            int randomIndex = TitanTale.random.Next(0, 2);
+            int randomIndex = TitanTale.random.Next(0, 4);
             SoundEffect deathSound;
 
             switch (randomIndex)
@@ -290,9 +288,7 @@ namespace TitanTale.NeededAssets
 
         public static SoundEffect GetThrustSound()
         {
-            // As with death sounds, the upper bound is exclusive, so only the first two thrust
-            // entries can be picked.
-            int randomIndex = TitanTale.random.Next(0, 2);
+            int randomIndex = TitanTale.random.Next(0, 3);
             SoundEffect deathSound = thrust1;
 
             switch (randomIndex)

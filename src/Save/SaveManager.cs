@@ -1,6 +1,6 @@
 using System;
 using TitanTale.Screens.MainMenuScreens;
-using TitanTale.Screens.MainMenuScreens.Settings;
+using static TitanTale.Screens.MainMenuScreens.Settings;
 using System.IO.IsolatedStorage;
 using System.IO;
 using System.Collections.Generic;

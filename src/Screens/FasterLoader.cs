@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -185,63 +184,63 @@ namespace TitanTale.Screens
             {
                 loadingState = LoadingState.LoadMiscPart1;
             }
-            else if (percent <= .1)
+            else if (percent <= .1f)
             {
                 loadingState = LoadingState.LoadMiscPart2;
             }
-            else if (percent <= .15)
+            else if (percent <= .15f)
             {
                 loadingState = LoadingState.LoadMiscPart3;
             }
-            else if (percent <= .2)
+            else if (percent <= .2f)
             {
                 loadingState = LoadingState.LoadMiscPart4;
             }
-            else if (percent <= .25)
+            else if (percent <= .25f)
             {
                 loadingState = LoadingState.LoadStoryPart1;
             }
-            else if (percent <= .3)
+            else if (percent <= .3f)
             {
                 loadingState = LoadingState.LoadStoryPart2;
             }
-            else if (percent <= .4)
+            else if (percent <= .4f)
             {
                 loadingState = LoadingState.LoadPlayerUnitsPart1;
             }
-            else if (percent <= .45)
+            else if (percent <= .45f)
             {
                 loadingState = LoadingState.LoadPlayerUnitsPart2;
             }
-            else if (percent <= .5)
+            else if (percent <= .5f)
             {
                 loadingState = LoadingState.LoadEnemyUnitsPart1;
             }
-            else if (percent <= .55)
+            else if (percent <= .55f)
             {
                 loadingState = LoadingState.LoadEnemyUnitsPart2;
             }
-            else if (percent <= .6)
+            else if (percent <= .6f)
             {
                 loadingState = LoadingState.LoadChapter1Background;
             }
-            else if (percent <= .65)
+            else if (percent <= .65f)
             {
                 loadingState = LoadingState.LoadChapter2Background;
             }
-            else if (percent <= .7)
+            else if (percent <= .7f)
             {
                 loadingState = LoadingState.LoadChapter3Background;
             }
-            else if (percent <= .75)
+            else if (percent <= .75f)
             {
                 loadingState = LoadingState.LoadChapter4Background;
             }
-            else if (percent <= .8)
+            else if (percent <= .8f)
             {
                 loadingState = LoadingState.LoadChapter5Background;
             }
-            else if (percent <= .9)
+            else if (percent <= .9f)
             {
                 loadingState = LoadingState.LoadChapter6Background;
             }
@@ -253,9 +252,9 @@ namespace TitanTale.Screens
             // The outline is drawn before the fill so that with the default sort mode the fill
             // appears on top.
             spriteBatch.Draw(loadBarOutline, barPlacement, null, Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 1);
-            // Only the left part of the fill texture is drawn. Example: percent 0.5, width 400,
-            // ScaleSize.X 1 gives a 200-pixel source width, which is then scaled by ScaleSize.
-            spriteBatch.Draw(loadBar, barPlacement, new Rectangle(0, 0, (int)(percent * (loadBar.Width * TitanTale.ScaleSize.X)), (loadBar.Height)), Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 1);
+            // Only the left part of the fill texture is drawn. Example: percent 0.5, width 400
+            // gives a 200-pixel source width, which is then scaled by ScaleSize.
+            spriteBatch.Draw(loadBar, barPlacement, new Rectangle(0, 0, (int)(percent * loadBar.Width), (loadBar.Height)), Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 1);
 
 
             spriteBatch.End();

@@ -148,7 +148,7 @@ namespace TitanTale.UnitClasses {
         /// For enemies, movement is negated, the enemy texture and the "Enemy" name prefix are
         /// used, and the AI bonus applies. Player units get the player bonus.
         /// </summary>
-        public Stats SwordGuy1(bool isEnemy) {
+        public Stats SwordGuy1(bool isEnemy = true) {
             Stats info = new Stats();
             info.movement = 90;
             if (isEnemy) {
@@ -176,7 +176,7 @@ namespace TitanTale.UnitClasses {
             info.targetOffset = swordTargetOffset;
             return info;
         }
-        public Stats SwordGuy2(bool isEnemy) {
+        public Stats SwordGuy2(bool isEnemy = true) {
             Stats info = new Stats();
             info.movement = 92.5f;
             if (isEnemy) {
@@ -200,7 +200,7 @@ namespace TitanTale.UnitClasses {
             info.targetOffset = swordTargetOffset;
             return info;
         }
-        public Stats SwordGuy3(bool isEnemy) {
+        public Stats SwordGuy3(bool isEnemy = true) {
             Stats info = new Stats();
             info.movement = 95;
             if (isEnemy) {
@@ -224,7 +224,7 @@ namespace TitanTale.UnitClasses {
             info.targetOffset = swordTargetOffset;
             return info;
         }
-        public Stats ArrowGuy1(bool isEnemy) {
+        public Stats ArrowGuy1(bool isEnemy = true) {
             Stats info = new Stats();
             info.movement = 62;
             if (isEnemy) {
@@ -251,7 +251,7 @@ namespace TitanTale.UnitClasses {
             info.targetOffset = arrowTargetOffset;
             return info;
         }
-        public Stats ArrowGuy2(bool isEnemy) {
+        public Stats ArrowGuy2(bool isEnemy = true) {
             Stats info = new Stats();
             info.movement = 64;
             if (isEnemy) {
@@ -275,7 +275,7 @@ namespace TitanTale.UnitClasses {
             info.targetOffset = arrowTargetOffset;
             return info;
         }
-        public Stats ArrowGuy3(bool isEnemy) {
+        public Stats ArrowGuy3(bool isEnemy = true) {
             Stats info = new Stats();
             info.movement = 66;
             if (isEnemy) {
@@ -299,7 +299,7 @@ namespace TitanTale.UnitClasses {
             info.targetOffset = arrowTargetOffset;
             return info;
         }
-        public Stats HorseGuy1(bool isEnemy) {
+        public Stats HorseGuy1(bool isEnemy = true) {
             Stats info = new Stats();
             info.movement = 120;
             if (isEnemy) {
@@ -323,7 +323,7 @@ namespace TitanTale.UnitClasses {
             info.targetOffset = horseTargetOffset;
             return info;
         }
-        public Stats HorseGuy2(bool isEnemy) {
+        public Stats HorseGuy2(bool isEnemy = true) {
             Stats info = new Stats();
             info.movement = 125;
             if (isEnemy) {
@@ -347,7 +347,7 @@ namespace TitanTale.UnitClasses {
             info.targetOffset = horseTargetOffset;
             return info;
         }
-        public Stats HorseGuy3(bool isEnemy) {
+        public Stats HorseGuy3(bool isEnemy = true) {
             Stats info = new Stats();
             info.movement = 130;
             if (isEnemy) {
@@ -371,7 +371,7 @@ namespace TitanTale.UnitClasses {
             info.targetOffset = horseTargetOffset;
             return info;
         }
-        public Stats Rocky1(bool isEnemy) {
+        public Stats Rocky1(bool isEnemy = true) {
             Stats info = new Stats();
             info.movement = 50;
             if (isEnemy) {
@@ -399,7 +399,7 @@ namespace TitanTale.UnitClasses {
         /// Rocky2 and Rocky3 use literal attack speeds instead of static fields, and have no Cost,
         /// Pop or LootValue getters, so Find fails for them.
         /// </summary>
-        public Stats Rocky2(bool isEnemy) {
+        public Stats Rocky2(bool isEnemy = true) {
             Stats info = new Stats();
             info.movement = 90.0f;
             if (isEnemy) {
@@ -424,7 +424,7 @@ namespace TitanTale.UnitClasses {
             info.targetOffset = rockyTargetOffset;
             return info;
         }
-        public Stats Rocky3(bool isEnemy) {
+        public Stats Rocky3(bool isEnemy = true) {
             Stats info = new Stats();
             info.movement = 100;
             if (isEnemy) {

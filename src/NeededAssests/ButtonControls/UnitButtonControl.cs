@@ -8,6 +8,7 @@ using Microsoft.Xna.Framework.Input.Touch;
 using GUI = TitanTale.GUI;
 using NeededAssets = TitanTale.NeededAssets;
 using UnitClasses = TitanTale.UnitClasses;
+using static TitanTale.TitanTale;
 
 namespace TitanTale.NeededAssests.ButtonControls
 {
@@ -286,7 +287,7 @@ namespace TitanTale.NeededAssests.ButtonControls
         {
             if (game.village.AddSoldier(stats.ArrowGuy1Pop(), stats.ArrowGuy1Cost(), 0))
             {
-                NeededAssets.GameController.victoryStats.goldSpent += stats.ArrowGuy3Cost();
+                NeededAssets.GameController.victoryStats.goldSpent += stats.ArrowGuy1Cost();
                 NeededAssets.GameController.victoryStats.unitsSpawned += 1;
                 game.favoriteUnit[8]++;
                 mainButtons[1].StartCooldown();

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
 
-using TitanTale.Screens.CampaignUnlockables;
 using TitanTale.CameraData;
 using TitanTale.GUI;
 using TitanTale.NeededAssets;
@@ -11,9 +10,6 @@ using TitanTale.NeededAssests.ButtonControls;
 using TitanTale.UnitClasses;
 using TitanTale.UnitClasses.Spawn;
 using TitanTale.VillageInfo;
-using TitanTale.VillageInfo.Buildable.UnitBuilder;
-using TitanTale.VillageInfo.Buildable.UnitUpgrader;
-using TitanTale.UnitClasses.SpecialUnits;
 using TitanTale.Save;
 using TitanTale.ArcadeScore;
 using TitanTale.Transition;
@@ -196,7 +192,6 @@ namespace TitanTale.Screens.MainMenuScreens {
                             if (highScore <= score.GetTotalScore()) {
                                 highScore = score.GetTotalScore();
                                 SaveManager.SaveHighScore(highScore);
-                                newHighScore = false;
                             }
 
                             scoreScreen.Initialize(PlayerWon, victoryStats, favoriteUnit, newHighScore);

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using TitanTale.ArcadeScore.CampaignScore;
 using TitanTale.CameraData;
-using TitanTale.Character;
 using TitanTale.GUI;
 using TitanTale.NeededAssests;
 using TitanTale.NeededAssests.ButtonControls;
@@ -85,6 +84,7 @@ namespace TitanTale.Screens.MainMenuScreens
             unitButtonControl = null;            
             deadPlaceHolder = null;  
             bossSpawned = false; 
+            bossHealthBar = null;
             BossLevel = false;
             if (bossLevel) { BossLevel = true; }
 

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using TitanTale.NeededAssets;
 using TitanTale.Effects;
-using TitanTale.Timers;
 
 namespace TitanTale.UnitClasses.Abilities
 {

@@ -8,7 +8,7 @@ using TitanTale.Ammunition;
 using TitanTale.Effects;
 using TitanTale.NeededAssets;
 using TitanTale.UnitClasses.Abilities;
-using TitanTale.UnitUpgrades;
+using static TitanTale.UnitClasses.UnitUpgrades;
 
 namespace TitanTale.UnitClasses.SoldierUnits
 {

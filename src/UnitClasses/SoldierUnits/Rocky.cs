@@ -7,7 +7,7 @@ using Microsoft.Xna.Framework.Graphics;
 
 using TitanTale.Ammunition;
 using TitanTale.NeededAssets;
-using TitanTale.UnitUpgrades;
+using static TitanTale.UnitClasses.UnitUpgrades;
 
 namespace TitanTale.UnitClasses.SoldierUnits
 {

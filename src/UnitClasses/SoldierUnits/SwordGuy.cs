@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.Graphics;
 using TitanTale.Effects;
 using TitanTale.NeededAssets;
 using TitanTale.UnitClasses.Abilities;
-using TitanTale.UnitUpgrades;
+using static TitanTale.UnitClasses.UnitUpgrades;
 
 namespace TitanTale.UnitClasses.SoldierUnits
 {

@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework;
 using TitanTale.UnitClasses.Bosses;
 using TitanTale.UnitClasses.Monsters;
 using TitanTale.UnitClasses.SoldierUnits;
-using TitanTale.UnitUpgrades;
+using static TitanTale.UnitClasses.UnitUpgrades;
 
 namespace TitanTale.UnitClasses.Spawn
 {

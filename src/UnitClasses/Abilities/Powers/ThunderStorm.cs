@@ -117,9 +117,9 @@ namespace TitanTale.UnitClasses.Abilities.Powers
                     int high;
                     int rnd;
 
-                    // Index 0 is never chosen, and Next excludes high, so picks lie in 1 to
-                    // Count-1.
-                    low = 1;
+                    // Next excludes high, so picks lie in 0 to Count-1, the same units the check
+                    // above looks at.
+                    low = 0;
                      
                     high = units.Count;
 
