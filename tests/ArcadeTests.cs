@@ -43,6 +43,11 @@ namespace TitanTale.Tests
             return game.On(() => game.Menu.GetCurrentState());
         }
 
+        private string TutorialPage()
+        {
+            return game.On(() => game.Field<object>(MainMenuScreen.tutorial, "tutorialState").ToString());
+        }
+
         /// <summary>
         /// Removes a save file, as a save that never held it; the tests share one save folder.
         /// </summary>
@@ -91,17 +96,16 @@ namespace TitanTale.Tests
             Assert.Null(game.On(() => MainMenuScreen.tutorial));
 
             game.Tap(280, 400);
-            game.Frames(5);
             Assert.NotNull(game.On(() => MainMenuScreen.tutorial));
             // Welcome and Health have Next; Swipe goes on once the map is dragged to its end.
             game.Tap(890, 260);
             game.Tap(890, 260);
-            for (int i = 0; i < 5 && game.On(() => game.Field<object>(MainMenuScreen.tutorial, "tutorialState").ToString()) == "Swipe"; i++)
+            for (int i = 0; i < 5 && TutorialPage() == "Swipe"; i++)
                 game.Swipe(new Vector2(900, 200), new Vector2(100, 200));
             // From At Base to Pause, ten pages of Next; then a tap anywhere plays.
             for (int i = 0; i < 10; i++)
                 game.Tap(890, 260);
-            Assert.Equal("PlayGame", game.On(() => game.Field<object>(MainMenuScreen.tutorial, "tutorialState").ToString()));
+            Assert.Equal("PlayGame", TutorialPage());
             game.Tap(480, 150);
 
             game.FramesUntil(() => game.Menu.GetCurrentState() == MenuState.Arcade);
