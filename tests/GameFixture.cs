@@ -80,7 +80,8 @@ namespace TitanTale.Tests
                     catch (Exception e) { failure = e; }
                     done.Set();
                 });
-                done.Wait();
+                if (!done.Wait(TimeSpan.FromMinutes(2)))
+                    throw new TimeoutException("the game's thread did not answer (a frozen frame, or On called inside On)");
             }
             if (failure != null)
                 throw new Exception("on the game's thread", failure);
