@@ -19,6 +19,7 @@ namespace TitanTale.Ammunition
         protected Vector2 truePosition;
         internal Vector2 TruePosition { get { return truePosition; } }
         protected Vector2 velocity;
+        internal Vector2 Velocity { get { return velocity; } }
         protected float time;
         protected float angle;
         protected float speed;

@@ -795,8 +795,9 @@ namespace TitanTale.UnitClasses
                     }
 
                     // A splash projectile bursts when it falls below its ground line, whether or
-                    // not it hit.
-                    if (projectile.doesSplashDamage && projectile.Position.Y > projectile.groundPositionY)//for cyclops units without attack delay, check projectile for splash damage
+                    // not it hit. Like the landing in Projectile.Update it must be moving down, so
+                    // a rock thrown from below a gate's ground line rises through it.
+                    if (projectile.doesSplashDamage && projectile.Position.Y > projectile.groundPositionY && projectile.Velocity.Y > 0)//for cyclops units without attack delay, check projectile for splash damage
                     {
                         this.DoSplashDamage(projectile.TruePosition, this.damage, units);
                         toRemove = projectile;
