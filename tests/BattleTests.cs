@@ -1,0 +1,259 @@
+using System.IO.IsolatedStorage;
+using System.Linq;
+using System.Reflection;
+using Microsoft.Xna.Framework;
+using TitanTale.CameraData;
+using TitanTale.NeededAssests;
+using TitanTale.Save;
+using TitanTale.Screens;
+using TitanTale.Screens.MainMenuScreens;
+using TitanTale.Story.Chapters;
+using TitanTale.UnitClasses;
+using TitanTale.UnitClasses.Bosses;
+using TitanTale.UnitClasses.Heroes;
+using Xunit;
+
+namespace TitanTale.Tests
+{
+    /// <summary>
+    /// The battle of a campaign level, its village economy and its pause menu, played by tapping
+    /// the battle screen.
+    /// </summary>
+    [Collection("game")]
+    public class BattleTests
+    {
+        private readonly GameFixture game;
+
+        public BattleTests(GameFixture game)
+        {
+            this.game = game;
+        }
+
+        private CampaignController Map
+        {
+            get { return game.On(() => game.Menu.campaginSelection); }
+        }
+
+        private Campaign Battle
+        {
+            get { return game.On(() => game.Menu.campaginSelection.currentCampaign); }
+        }
+
+        /// <summary>
+        /// From the main menu to the first level's battle as a player goes: Campaign, chapter one,
+        /// level one (No to the tutorial, if asked), Play on the level's page, Skip and Play on its
+        /// story.
+        /// </summary>
+        private Campaign StartLevelOne()
+        {
+            game.ToMenu();
+            bool tutorialDone = game.On(() => SaveManager.LoadDoneInitialTutorial());
+            game.Tap(270, 205);
+            game.FramesUntil(() => game.Menu.GetCurrentState() == MenuState.CampaginSelection && CampaignController.campaignState == CampaignState.Map);
+            game.Frames(10);
+            game.Tap(271, 321);
+            game.Tap(280, 290);
+            game.Frames(5);
+            if (game.On(() => CampaignController.campaignState) == CampaignState.Tutorial)
+                game.Tap(680, 400);
+            game.FramesUntil(() => CampaignController.campaignState == CampaignState.ChapterInfo);
+            if (!tutorialDone)
+                ForgetTutorial();
+            game.Frames(5);
+            game.Tap(910, 490);
+            Campaign battle = Battle;
+            game.FramesUntil(() => battle.state == State.Story && game.Field<Chapter>(battle, "chapter").StoryState == Chapter.State.Reading);
+            game.Tap(910, 490);
+            game.FramesUntil(() => game.Field<Chapter>(battle, "chapter").StoryState == Chapter.State.WaitingToPlay, 600);
+            game.Tap(480, 440);
+            game.FramesUntil(() => battle.state == State.Game);
+            game.Frames(40);
+            return battle;
+        }
+
+        /// <summary>
+        /// A level the map has not unlocked yet, started through its level button's handler, then
+        /// Play on its page.
+        /// </summary>
+        private Campaign StartLevel(int level)
+        {
+            game.ToMenu();
+            game.Tap(270, 205);
+            game.FramesUntil(() => game.Menu.GetCurrentState() == MenuState.CampaginSelection && CampaignController.campaignState == CampaignState.Map);
+            CampaignController map = Map;
+            game.On(() => typeof(CampaignController).GetMethod("Chapter" + level + "Hit").Invoke(map, null));
+            game.FramesUntil(() => CampaignController.campaignState == CampaignState.ChapterInfo);
+            game.Frames(5);
+            game.Tap(910, 490);
+            Campaign battle = Battle;
+            game.FramesUntil(() => CampaignController.campaignState == CampaignState.Game && battle.state == State.Game);
+            game.Frames(40);
+            return battle;
+        }
+
+        /// <summary>
+        /// The tutorial is asked once a save; a test that answered it gives the question back, so
+        /// the arcade's first start still asks it.
+        /// </summary>
+        private void ForgetTutorial()
+        {
+            game.On(() =>
+            {
+                IsolatedStorageFile storage = (IsolatedStorageFile)typeof(SaveManager).GetField("storage", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                storage.DeleteFile("dftfee.dat");
+            });
+        }
+
+        [Fact]
+        public void UnitsBoughtAtTheBarWalkOutToTheEnemyWavesAndTheCameraSwipesOverTheField()
+        {
+            Campaign battle = StartLevelOne();
+            float gold = game.On(() => battle.village.GetCurrentGold());
+
+            game.Tap(60, 490);
+            Unit sword = game.On(() => battle.playerUnits.Last());
+            Assert.Equal("SwordGuy1", sword.Name);
+            Assert.Equal(gold - 10, game.On(() => battle.village.GetCurrentGold()), 0);
+            float start = sword.TruePosition.X;
+            game.Frames(60);
+            Assert.True(sword.TruePosition.X > start + 50);
+            // The first wave has come out of the enemy gate and shows on the minimap bar.
+            Assert.Contains(game.On(() => battle.AIUnits.ToList()), u => u.Name == "EnemySwordGuy1");
+
+            float camera = game.On(() => Camera.Position.X);
+            game.Swipe(new Vector2(700, 250), new Vector2(300, 250));
+            Assert.True(game.On(() => Camera.Position.X) > camera + 500);
+            game.ToMenu();
+        }
+
+        [Fact]
+        public void EachChaptersBossComesThroughItsFallenGateAndTheHeroesFightIt()
+        {
+            foreach (var (level, boss) in new[] { (3, typeof(HundredHandedOne)), (6, typeof(Alcyoneus)), (12, typeof(Crius)), (15, typeof(Kronos)), (9, typeof(Eurymedon)) })
+            {
+                Campaign battle = StartLevel(level);
+                game.On(() => battle.AIUnits[0].ApplyDirectDamage(1000));
+                game.FramesUntil(() => battle.BossSpawned());
+                Assert.Equal(boss, game.On(() => battle.AIUnits.Last().GetType()));
+                Assert.False(game.On(() => battle.Over));
+            }
+
+            // Level 9 has the heroes' buttons: with gold and worship both come out.
+            Campaign nine = Battle;
+            Unit eurymedon = game.On(() => nine.AIUnits.Last());
+            game.On(() => { nine.village.AddLoot(200); nine.village.AddWorship(100); });
+            game.Tap(460, 510);
+            game.Tap(560, 510);
+            Unit[] heroes = game.On(() => nine.playerUnits.Where(u => u is Ajax || u is Achilles).ToArray());
+            Assert.Equal(2, heroes.Length);
+
+            game.On(() =>
+            {
+                foreach (Unit hero in heroes)
+                    hero.TruePosition = new Vector2(eurymedon.TruePosition.X - 100, hero.TruePosition.Y);
+            });
+            float health = eurymedon.Health;
+            game.Frames(240);
+            Assert.True(eurymedon.Health < health);
+            game.ToMenu();
+        }
+
+        [Fact]
+        public void ACatapultsRocksFlyUpToTheEnemyGateAndBreakIt()
+        {
+            Campaign battle = StartLevel(8);
+            // The opening wave (one at 1 s, two at 5 s) falls, so the gate is all there is to hit
+            // until the next wave at 19.5 s.
+            game.FramesUntil(() => battle.AIUnits.Count == 4, 600);
+            game.On(() => { foreach (Unit u in battle.AIUnits.Skip(1)) u.ApplyDirectDamage(1000); });
+            game.On(() => battle.village.AddLoot(100));
+            game.Tap(360, 510);
+            Unit catapult = game.On(() => battle.playerUnits.Last());
+            Assert.Equal("Rocky1", catapult.Name);
+            Unit gate = game.On(() => battle.AIUnits[0]);
+            // In range of the gate only; the rocks are thrown from below the gate's middle.
+            game.On(() => catapult.TruePosition = new Vector2(gate.TruePosition.X - 600, catapult.TruePosition.Y));
+            game.FramesUntil(() => catapult.target == gate, 60);
+            game.Frames(240);
+            Assert.True(gate.Health < 400);
+            game.ToMenu();
+        }
+
+        [Fact]
+        public void GoldAndWorshipComeInAndTheBarsButtonsSpendGoldOnMinersAndRoom()
+        {
+            Campaign battle = StartLevelOne();
+            float gold = game.On(() => battle.village.GetCurrentGold());
+            // Five miners bring a fifth of a gold each a second.
+            game.Frames(125);
+            Assert.InRange(game.On(() => battle.village.GetCurrentGold()) - gold, 1, 3);
+
+            game.On(() => battle.village.AddLoot(100));
+            gold = game.On(() => battle.village.GetCurrentGold());
+            game.Tap(900, 490);
+            Assert.Equal(7, game.On(() => battle.village.occupations[0].Workers));
+            Assert.InRange(game.On(() => battle.village.GetCurrentGold()), gold - 25, gold - 24);
+            game.Tap(900, 490);
+            Assert.StartsWith("Wait", game.On(() => battle.errorMessage));
+            Assert.Equal(7, game.On(() => battle.village.occupations[0].Workers));
+
+            game.Tap(800, 490);
+            Assert.Equal(40, game.On(() => battle.village.CurrentMaxPopulation));
+
+            // A soldier costs his gold and his room; with no room left none comes out.
+            game.On(() => battle.village.AddSoldier(39, 0, 0));
+            int units = game.On(() => battle.playerUnits.Count);
+            game.Tap(60, 490);
+            Assert.Equal(units, game.On(() => battle.playerUnits.Count));
+            Assert.Equal("Not enough space", game.On(() => battle.errorMessage));
+
+            // A kill brings worship.
+            game.On(() => battle.AIUnits.Last().ApplyDirectDamage(1000));
+            game.Frames(2);
+            Assert.Equal(3, game.On(() => battle.village.GetCurrentWorship()));
+            game.ToMenu();
+        }
+
+        [Fact]
+        public void PauseFreezesTheBattleTogglesTheSoundAndExitAsksFirst()
+        {
+            Campaign battle = StartLevelOne();
+            game.Tap(60, 490);
+            Unit sword = game.On(() => battle.playerUnits.Last());
+
+            game.Tap(910, 50);
+            Assert.True(game.On(() => battle.paused));
+            float x = sword.TruePosition.X;
+            game.Frames(30);
+            Assert.Equal(x, sword.TruePosition.X);
+
+            bool music = game.On(() => Settings.settings.backgroundMusic);
+            bool effects = game.On(() => Settings.settings.soundEffects);
+            game.Tap(480, 200);
+            game.Tap(480, 260);
+            Assert.Equal(!music, game.On(() => Settings.settings.backgroundMusic));
+            Assert.Equal(!effects, game.On(() => Settings.settings.soundEffects));
+            Assert.Equal(!music, game.On(() => SaveManager.LoadGameSettings().backgroundMusic));
+            game.Tap(480, 200);
+            game.Tap(480, 260);
+            Assert.Equal(music, game.On(() => Settings.settings.backgroundMusic));
+            Assert.Equal(effects, game.On(() => Settings.settings.soundEffects));
+
+            // Exit asks first; No keeps the game paused, Resume goes on.
+            game.Tap(480, 320);
+            game.Tap(640, 380);
+            Assert.True(game.On(() => battle.paused));
+            game.Tap(480, 140);
+            Assert.False(game.On(() => battle.paused));
+            game.Frames(30);
+            Assert.True(sword.TruePosition.X > x);
+
+            // Yes leaves the level for the campaign map.
+            game.Tap(910, 50);
+            game.Tap(480, 320);
+            game.Tap(340, 380);
+            game.FramesUntil(() => CampaignController.campaignState == CampaignState.Map && game.Menu.GetCurrentState() == MenuState.CampaginSelection);
+            game.ToMenu();
+        }
+    }
+}
