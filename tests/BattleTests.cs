@@ -136,6 +136,8 @@ namespace TitanTale.Tests
                 game.FramesUntil(() => battle.BossSpawned());
                 Assert.Equal(boss, game.On(() => battle.AIUnits.Last().GetType()));
                 Assert.False(game.On(() => battle.Over));
+                // Its health shows over the fallen gate's empty bar.
+                Assert.Same(game.On(() => battle.AIUnits.Last().HealthBar), game.On(() => battle.bossHealthBar));
             }
 
             // Level 9 has the heroes' buttons: with gold and worship both come out.

@@ -193,7 +193,7 @@ namespace TitanTale.Screens.MainMenuScreens
                             if(!foundHades)
                                 foreach(Unit u in AIUnits)
                                 {
-                                    if(u.IsHades())
+                                    if(u.IsBoss())
                                     {
                                         bossHealthBar = u.HealthBar;
                                     }
