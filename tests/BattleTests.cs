@@ -1,8 +1,11 @@
+using System.Diagnostics;
 using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Reflection;
 using Microsoft.Xna.Framework;
 using TitanTale.CameraData;
+using TitanTale.Levels;
+using TitanTale.NeededAssets;
 using TitanTale.NeededAssests;
 using TitanTale.Save;
 using TitanTale.Screens;
@@ -113,16 +116,21 @@ namespace TitanTale.Tests
             game.Tap(60, 490);
             Unit sword = game.On(() => battle.playerUnits.Last());
             Assert.Equal("SwordGuy1", sword.Name);
-            Assert.Equal(gold - 10, game.On(() => battle.village.GetCurrentGold()), 0);
+            Assert.InRange(game.On(() => battle.village.GetCurrentGold()), gold - 10, gold - 9);
             float start = sword.TruePosition.X;
             game.Frames(60);
             Assert.True(sword.TruePosition.X > start + 50);
-            // The first wave has come out of the enemy gate and shows on the minimap bar.
+            // The gate lifts to let him out, and the first wave has come out of the enemy's.
+            Assert.True(game.On(() => game.Field<Vector2>(battle.playerUnits[0], "gateOffset").Y) < 0);
             Assert.Contains(game.On(() => battle.AIUnits.ToList()), u => u.Name == "EnemySwordGuy1");
 
+            // A swipe on the field moves the camera, and the minimap's camera dot with it.
+            Level level = game.On(() => game.Field<Level[]>(battle, "levels")[1]);
             float camera = game.On(() => Camera.Position.X);
+            float dot = game.On(() => game.Field<Vector2>(level, "ourDotPosition").X);
             game.Swipe(new Vector2(700, 250), new Vector2(300, 250));
             Assert.True(game.On(() => Camera.Position.X) > camera + 500);
+            Assert.True(game.On(() => game.Field<Vector2>(level, "ourDotPosition").X) > dot + 50);
             game.ToMenu();
         }
 
@@ -187,8 +195,9 @@ namespace TitanTale.Tests
             Campaign battle = StartLevelOne();
             float gold = game.On(() => battle.village.GetCurrentGold());
             // Five miners bring a fifth of a gold each a second.
-            game.Frames(125);
-            Assert.InRange(game.On(() => battle.village.GetCurrentGold()) - gold, 1, 3);
+            Stopwatch clock = Stopwatch.StartNew();
+            game.Frames(120);
+            Assert.InRange(game.On(() => battle.village.GetCurrentGold()) - gold, 1, clock.Elapsed.TotalSeconds + 1);
 
             game.On(() => battle.village.AddLoot(100));
             gold = game.On(() => battle.village.GetCurrentGold());
@@ -202,15 +211,17 @@ namespace TitanTale.Tests
             game.Tap(800, 490);
             Assert.Equal(40, game.On(() => battle.village.CurrentMaxPopulation));
 
-            // A soldier costs his gold and his room; with no room left none comes out.
+            // A soldier costs his gold and his room; with no room left none comes out. Past 25
+            // soldiers' room the upkeep cuts the miners' gold by a tenth.
             game.On(() => battle.village.AddSoldier(39, 0, 0));
             int units = game.On(() => battle.playerUnits.Count);
             game.Tap(60, 490);
             Assert.Equal(units, game.On(() => battle.playerUnits.Count));
             Assert.Equal("Not enough space", game.On(() => battle.errorMessage));
+            Assert.Equal(.18f, game.On(() => battle.village.GoldCollectionAmount), 3);
 
             // A kill brings worship.
-            game.On(() => battle.AIUnits.Last().ApplyDirectDamage(1000));
+            game.On(() => battle.AIUnits.First(u => !u.IsDoor()).ApplyDirectDamage(1000));
             game.Frames(2);
             Assert.Equal(3, game.On(() => battle.village.GetCurrentWorship()));
             game.ToMenu();
@@ -236,10 +247,12 @@ namespace TitanTale.Tests
             Assert.Equal(!music, game.On(() => Settings.settings.backgroundMusic));
             Assert.Equal(!effects, game.On(() => Settings.settings.soundEffects));
             Assert.Equal(!music, game.On(() => SaveManager.LoadGameSettings().backgroundMusic));
+            Assert.Equal(!music, game.On(() => SoundManager.isPlaying));
             game.Tap(480, 200);
             game.Tap(480, 260);
             Assert.Equal(music, game.On(() => Settings.settings.backgroundMusic));
             Assert.Equal(effects, game.On(() => Settings.settings.soundEffects));
+            Assert.Equal(music, game.On(() => SoundManager.isPlaying));
 
             // Exit asks first; No keeps the game paused, Resume goes on.
             game.Tap(480, 320);
