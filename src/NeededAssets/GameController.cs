@@ -744,9 +744,9 @@ namespace TitanTale.NeededAssets
         }
 
         /// <summary>
-        /// Bubble sort by sprite centre Y, from top to bottom of the screen. A gate on the left of
-        /// a comparison is never moved forward by it, but it can still be pushed back by the unit
-        /// before it.
+        /// Bubble sort by sprite centre Y, from top to bottom of the screen. A gate, or Hades, who
+        /// stands first in place of the enemy gate on the final level, on the left of a comparison
+        /// is never moved forward by it, but it can still be pushed back by the unit before it.
         /// </summary>
         public void SortList(List<Unit> units)
         {
@@ -754,7 +754,7 @@ namespace TitanTale.NeededAssets
             {
                 for (int i = 0; i < units.Count - 1; ++i )
                 {
-                    if (!units[i].IsDoor() &&  units[i].Position.Y + (units[i].animation.ImageHeight/2f) > units[i + 1].Position.Y + (units[i + 1].animation.ImageHeight / 2f))
+                    if (!units[i].IsDoor() && !units[i].IsHades() &&  units[i].Position.Y + (units[i].animation.ImageHeight/2f) > units[i + 1].Position.Y + (units[i + 1].animation.ImageHeight / 2f))
                     {
                         Unit temp = units[i];
                         units[i] = units[i + 1];
