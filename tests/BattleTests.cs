@@ -14,6 +14,8 @@ using TitanTale.Story.Chapters;
 using TitanTale.UnitClasses;
 using TitanTale.UnitClasses.Bosses;
 using TitanTale.UnitClasses.Heroes;
+using TitanTale.UnitClasses.SoldierUnits;
+using TitanTale.UnitClasses.Spawn;
 using Xunit;
 
 namespace TitanTale.Tests
@@ -62,13 +64,24 @@ namespace TitanTale.Tests
             game.FramesUntil(() => CampaignController.campaignState == CampaignState.ChapterInfo);
             if (!tutorialDone)
                 ForgetTutorial();
+            return Play();
+        }
+
+        /// <summary>
+        /// Play on the level's page, then Skip and Play on its story if it has one.
+        /// </summary>
+        private Campaign Play()
+        {
             game.Frames(5);
             game.Tap(910, 490);
             Campaign battle = Battle;
-            game.FramesUntil(() => battle.state == State.Story && game.Field<Chapter>(battle, "chapter").StoryState == Chapter.State.Reading);
-            game.Tap(910, 490);
-            game.FramesUntil(() => game.Field<Chapter>(battle, "chapter").StoryState == Chapter.State.WaitingToPlay, 600);
-            game.Tap(480, 440);
+            game.FramesUntil(() => CampaignController.campaignState == CampaignState.Game && (battle.state == State.Game || game.Field<Chapter>(battle, "chapter").StoryState == Chapter.State.Reading));
+            if (game.On(() => battle.HasStory()))
+            {
+                game.Tap(910, 490);
+                game.FramesUntil(() => game.Field<Chapter>(battle, "chapter").StoryState == Chapter.State.WaitingToPlay, 600);
+                game.Tap(480, 440);
+            }
             game.FramesUntil(() => battle.state == State.Game);
             game.Frames(40);
             return battle;
@@ -86,12 +99,7 @@ namespace TitanTale.Tests
             CampaignController map = Map;
             game.On(() => typeof(CampaignController).GetMethod("Chapter" + level + "Hit").Invoke(map, null));
             game.FramesUntil(() => CampaignController.campaignState == CampaignState.ChapterInfo);
-            game.Frames(5);
-            game.Tap(910, 490);
-            Campaign battle = Battle;
-            game.FramesUntil(() => CampaignController.campaignState == CampaignState.Game && battle.state == State.Game);
-            game.Frames(40);
-            return battle;
+            return Play();
         }
 
         /// <summary>
@@ -165,6 +173,29 @@ namespace TitanTale.Tests
             float health = eurymedon.Health;
             game.Frames(240);
             Assert.True(eurymedon.Health < health);
+            game.ToMenu();
+        }
+
+        [Fact]
+        public void HadesLeadsTheFinalArmyAndBuffsItEveryTenSeconds()
+        {
+            Campaign battle = StartLevel(16);
+            Unit hades = game.On(() => battle.AIUnits[0]);
+            Assert.IsType<Hades>(hades);
+            // A horseman out of the portal at the top of his lane, as one in two come, stands
+            // higher on the field than Hades.
+            Unit horseman = game.On(() =>
+            {
+                Unit unit = new Spawner(typeof(HorseGuy), battle.stats.HorseGuy3(), 0).CreateUnit();
+                unit.TruePosition = new Vector2(unit.TruePosition.X, hades.TruePosition.Y + 30);
+                battle.AIUnits.Add(unit);
+                return unit;
+            });
+            game.Frames(2);
+            Assert.Same(hades, game.On(() => battle.AIUnits[0]));
+            game.On(() => ((Hades)hades).SpellProgress = 11);
+            game.Frames(2);
+            Assert.NotNull(game.On(() => horseman.damageMod));
             game.ToMenu();
         }
 
