@@ -287,7 +287,9 @@ namespace TitanTale.Tests
 
             // Exit asks first; No keeps the game paused, Resume goes on.
             game.Tap(480, 320);
+            Assert.True(game.On(() => game.Field<bool>(battle.pauseMenu, "promptUp")));
             game.Tap(640, 380);
+            Assert.False(game.On(() => game.Field<bool>(battle.pauseMenu, "promptUp")));
             Assert.True(game.On(() => battle.paused));
             game.Tap(480, 140);
             Assert.False(game.On(() => battle.paused));
