@@ -168,6 +168,7 @@ namespace TitanTale.NeededAssets
             stats = new UnitStats();
             upgrades = new UnitUpgrades();
             enableGemPrompt = false;
+            gemPrompt = null;
 
             // Normal rounds give the AI a gate to destroy. On the final level the AI side is
             // seeded by SpawnBoss instead.
