@@ -3,6 +3,7 @@ using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Reflection;
 using Microsoft.Xna.Framework.Media;
+using TitanTale.ArcadeScore.CampaignScore;
 using TitanTale.GUI;
 using TitanTale.NeededAssests;
 using TitanTale.NeededAssets;
@@ -185,7 +186,7 @@ namespace TitanTale.Tests
             Assert.Equal(MenuState.CampaginSelection, game.On(() => game.Menu.GetCurrentState()));
             Assert.Equal(CampaignController.MapState.ChapterSelect, CampaignController.mapState);
 
-            // Hard is chosen, saved, and shown on the map.
+            // Hard is chosen and saved, and the map comes back.
             TapAndSettle(210, 500);
             Assert.Equal(CampaignState.Difficulty, CampaignController.campaignState);
             TapAndSettle(480, 415);
@@ -200,10 +201,18 @@ namespace TitanTale.Tests
             TapAndSettle(480, 270);
             Assert.Equal(CampaignState.Map, CampaignController.campaignState);
 
+            // Back goes from the levels to the chapters, then to the menu.
             TapAndSettle(50, 490);
             Assert.Equal(CampaignController.MapState.ChapterSelect, CampaignController.mapState);
             TapAndSettle(50, 490);
             Assert.Equal(MenuState.MenuScreen, game.On(() => game.Menu.GetCurrentState()));
+
+            // The first level opens on its briefing, set to be played at Hard, and back leaves it
+            // for the map.
+            OpenLevel(1);
+            Assert.Equal(3, game.Field<StarScore>(Level, "starScore").GetStarCount(true));
+            TapAndSettle(50, 490);
+            Assert.Equal(CampaignState.Map, CampaignController.campaignState);
         }
 
         [Fact]
@@ -377,6 +386,7 @@ namespace TitanTale.Tests
             TapAndSettle(50, 490);
             Assert.Equal(MenuState.Credits, game.On(() => game.Menu.GetCurrentState()));
             Assert.Equal(16, Unlocked);
+            Assert.Equal(game.Field<int>(Controller, "difficulty") + 1, StarLevels[15]);
         }
     }
 }
