@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO.IsolatedStorage;
 using System.Linq;
-using System.Reflection;
 using Microsoft.Xna.Framework;
 using TitanTale.ArcadeScore;
 using TitanTale.Enums;
@@ -49,19 +47,6 @@ namespace TitanTale.Tests
         }
 
         /// <summary>
-        /// Removes a save file, as a save that never held it; the tests share one save folder.
-        /// </summary>
-        private void Forget(string file)
-        {
-            game.On(() =>
-            {
-                IsolatedStorageFile storage = (IsolatedStorageFile)typeof(SaveManager).GetField("storage", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                if (storage.FileExists(file))
-                    storage.DeleteFile(file);
-            });
-        }
-
-        /// <summary>
         /// Taps Arcade on the menu, answers No if the tutorial question comes, and waits for the
         /// info screen.
         /// </summary>
@@ -89,7 +74,7 @@ namespace TitanTale.Tests
         public void TheFirstArcadeVisitAsksForTheTutorialAndYesRunsItThenTheArcadeAndAsksNoMore()
         {
             game.ToMenu();
-            Forget("dftfee.dat");
+            game.Forget("dftfee.dat");
 
             game.Tap(220, 315);
             game.FramesUntil(() => game.Menu.GetCurrentState() == MenuState.ArcadeTutorial);
@@ -124,7 +109,7 @@ namespace TitanTale.Tests
         public void NoToTheTutorialGoesStraightToTheArcadeAndIsRemembered()
         {
             game.ToMenu();
-            Forget("dftfee.dat");
+            game.Forget("dftfee.dat");
 
             game.Tap(220, 315);
             game.FramesUntil(() => game.Menu.GetCurrentState() == MenuState.ArcadeTutorial);
@@ -140,7 +125,7 @@ namespace TitanTale.Tests
         public void ARunScoresByDifficultyGoesWaveAfterWaveAndSavesTheHighScoreShownOnTheNextRun()
         {
             game.ToMenu();
-            Forget("hs.dat");
+            game.Forget("hs.dat");
             OpenArcade();
             Arcade arcade = Arcade;
             Assert.Equal(0UL, game.On(() => arcade.HighScore));

@@ -1,7 +1,5 @@
 using System.Diagnostics;
-using System.IO.IsolatedStorage;
 using System.Linq;
-using System.Reflection;
 using Microsoft.Xna.Framework;
 using TitanTale.CameraData;
 using TitanTale.Levels;
@@ -62,8 +60,10 @@ namespace TitanTale.Tests
             if (game.On(() => CampaignController.campaignState) == CampaignState.Tutorial)
                 game.Tap(680, 400);
             game.FramesUntil(() => CampaignController.campaignState == CampaignState.ChapterInfo);
+            // The tutorial is asked once a save: the question is given back for the arcade's
+            // first start.
             if (!tutorialDone)
-                ForgetTutorial();
+                game.Forget("dftfee.dat");
             return Play();
         }
 
@@ -100,19 +100,6 @@ namespace TitanTale.Tests
             game.On(() => typeof(CampaignController).GetMethod("Chapter" + level + "Hit").Invoke(map, null));
             game.FramesUntil(() => CampaignController.campaignState == CampaignState.ChapterInfo);
             return Play();
-        }
-
-        /// <summary>
-        /// The tutorial is asked once a save; a test that answered it gives the question back, so
-        /// the arcade's first start still asks it.
-        /// </summary>
-        private void ForgetTutorial()
-        {
-            game.On(() =>
-            {
-                IsolatedStorageFile storage = (IsolatedStorageFile)typeof(SaveManager).GetField("storage", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                storage.DeleteFile("dftfee.dat");
-            });
         }
 
         [Fact]

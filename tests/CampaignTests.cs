@@ -1,5 +1,4 @@
 using System;
-using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Reflection;
 using Microsoft.Xna.Framework.Media;
@@ -57,9 +56,9 @@ namespace TitanTale.Tests
                 Controller.Initialize();
                 if (SaveManager.LoadDifficulty() != difficulty)
                     typeof(CampaignController).GetMethod("Difficulty" + difficulty + "Hit").Invoke(Controller, null);
-                if (!tutorialWasDone)
-                    IsolatedStorageFile.GetUserStoreForApplication().DeleteFile(typeof(SaveManager).GetField("doneFirstTutorialFile", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null) + ".dat");
             });
+            if (!tutorialWasDone)
+                game.Forget("dftfee.dat");
             game.ToMenu();
         }
 

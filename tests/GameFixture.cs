@@ -2,10 +2,12 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.IsolatedStorage;
 using System.Reflection;
 using System.Threading;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;
+using TitanTale.Save;
 using TitanTale.Screens;
 using TitanTale.Stubs;
 using Xunit;
@@ -181,6 +183,19 @@ namespace TitanTale.Tests
             if (On(() => Menu.GetCurrentState()) != MenuState.MenuScreen)
                 On(() => Game.PromptConfirm());
             Frames(30);
+        }
+
+        /// <summary>
+        /// Removes a save file, as a save that never held it; the tests share one save folder.
+        /// </summary>
+        public void Forget(string file)
+        {
+            On(() =>
+            {
+                IsolatedStorageFile storage = (IsolatedStorageFile)typeof(SaveManager).GetField("storage", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                if (storage.FileExists(file))
+                    storage.DeleteFile(file);
+            });
         }
 
         public T Field<T>(object owner, string name)
