@@ -10,6 +10,7 @@ using TitanTale.Screens;
 using TitanTale.Screens.MainMenuScreens;
 using TitanTale.UnitClasses;
 using TitanTale.UnitClasses.Abilities.Powers;
+using TitanTale.UnitClasses.Bosses;
 using TitanTale.UnitClasses.SoldierUnits;
 using TitanTale.UnitClasses.Spawn;
 using Xunit;
@@ -243,6 +244,23 @@ namespace TitanTale.Tests
             game.ToMenu();
         }
 
+        [Fact]
+        public void TheGateFallingUnderRageWithNoSoldierLeftEndsTheWave()
+        {
+            game.ToMenu();
+            OpenArcade();
+            Arcade arcade = Arcade;
+            Play(0);
+            game.On(() => arcade.village.AddWorship(250));
+            game.Tap(25, 48);
+            Assert.NotNull(game.On(() => arcade.powers[(int)Abilities.Rage]));
+
+            game.On(() => arcade.playerUnits.Single().ApplyDirectDamage(100000));
+            game.FramesUntil(() => arcade.playerUnits.Count == 0, 300);
+            game.FramesUntil(() => arcade.arcadeState == Arcade.ArcadeState.Summery, 600);
+            game.ToMenu();
+        }
+
         /// <summary>
         /// Random numbers as the game draws them, but a storm that keeps drawing is stopped.
         /// </summary>
@@ -258,7 +276,7 @@ namespace TitanTale.Tests
         }
 
         [Fact]
-        public void TheStormStrikesTheOnlyLivingEnemyAtIndexZeroAndALoneEnemy()
+        public void TheStormStrikesTheOnlyLivingEnemyAtIndexZeroAndALoneEnemyButNoBoss()
         {
             game.Start();
             game.On(() =>
@@ -284,6 +302,18 @@ namespace TitanTale.Tests
                     storm.Update(second);
                     storm.ApplyEffect(new List<Unit> { alone });
                     Assert.Equal(health - 200, alone.Health);
+
+                    // A living boss beside a soldier is never struck.
+                    Unit boss = new Crius(stats.Crius(), Vector2.Zero);
+                    health = boss.Health;
+                    for (int i = 0; i < 20; i++)
+                    {
+                        storm.Update(second);
+                        storm.ApplyEffect(new List<Unit> { boss, new SwordGuy(stats.SwordGuy3(), Vector2.Zero) });
+                    }
+                    Assert.Equal(health, boss.Health);
+                    // The bolt hangs from its texture's top centre, whatever the screen's scale.
+                    Assert.Equal(new Vector2(TextureLibrary.Instance.Lightning.Width / 2, 300), storm.lightning[0].Origin);
                 }
                 finally
                 {

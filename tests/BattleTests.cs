@@ -1,6 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using Microsoft.Xna.Framework;
+using TitanTale.Ammunition;
 using TitanTale.CameraData;
 using TitanTale.Levels;
 using TitanTale.NeededAssets;
@@ -12,6 +15,7 @@ using TitanTale.Story.Chapters;
 using TitanTale.UnitClasses;
 using TitanTale.UnitClasses.Bosses;
 using TitanTale.UnitClasses.Heroes;
+using TitanTale.UnitClasses.Monsters;
 using TitanTale.UnitClasses.SoldierUnits;
 using TitanTale.UnitClasses.Spawn;
 using Xunit;
@@ -205,6 +209,55 @@ namespace TitanTale.Tests
             game.Frames(240);
             Assert.True(gate.Health < 400);
             game.ToMenu();
+        }
+
+        [Fact]
+        public void AnArrowSteersAfterAMovingFoe()
+        {
+            game.Start();
+            game.On(() =>
+            {
+                GameTime frame = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(1 / 60.0));
+                Unit foe = new SwordGuy(new UnitStats().SwordGuy3(), new Vector2(500, 300));
+                HomingArrow arrow = new HomingArrow(null, TextureLibrary.Instance.ArrowBlue, new Vector2(100, 300), .75f);
+                arrow.Fire(foe);
+                float x = arrow.Velocity.X;
+                bool steered = false;
+                for (int i = 0; i < 45; i++)
+                {
+                    foe.TruePosition += new Vector2(-2, 0);
+                    arrow.Update(frame);
+                    steered |= arrow.Velocity.X != x;
+                }
+                Assert.True(steered);
+            });
+        }
+
+        [Fact]
+        public void BossesAndTheCyclopsIdleBetweenSwings()
+        {
+            game.Start();
+            game.On(() =>
+            {
+                UnitStats stats = new UnitStats();
+                GameTime frame = new GameTime(TimeSpan.Zero, TimeSpan.FromSeconds(1 / 60.0));
+                foreach (Unit unit in new Unit[] { new Crius(stats.Crius(), Vector2.Zero), new HundredHandedOne(stats.HundredHandedOne(), Vector2.Zero), new Eurymedon(stats.Eurymedon(), Vector2.Zero), new Kronos(stats.Kronos(), Vector2.Zero), new Cyclops(stats.Cyclops(), Vector2.Zero) })
+                {
+                    Unit foe = new SwordGuy(stats.SwordGuy3(), Vector2.Zero);
+                    foe.TruePosition = unit.TruePosition;
+                    unit.target = foe;
+                    unit.active = Unit.ActiveState.Attack;
+                    unit.attackDelay = unit.AttackSpeed;
+                    HashSet<int> frames = new HashSet<int>();
+                    for (int i = 0; i < 30; i++)
+                    {
+                        unit.Update(frame, new List<Unit> { foe });
+                        frames.Add(unit.animationPlayer.ImageColumnIndex);
+                    }
+                    Assert.Equal(Unit.ActiveState.Attack, unit.active);
+                    Assert.True(frames.Count > 1, unit.Name + " stays on one frame of his idle");
+                }
+            });
         }
 
         [Fact]

@@ -84,7 +84,7 @@ namespace TitanTale.Ammunition
                             // Steering is only applied while the shot can still do damage, moves
                             // sideways faster than 20, and the blend points lower than the current
                             // velocity.
-                            if (Math.Sin(slerpVelocity.X) == Math.Sin(velocity.X) && CanDamageTarget() && Math.Abs(slerpVelocity.X) > 20 && slerpVelocity.Y > velocity.Y)
+                            if (Math.Sign(slerpVelocity.X) == Math.Sign(velocity.X) && CanDamageTarget() && Math.Abs(slerpVelocity.X) > 20 && slerpVelocity.Y > velocity.Y)
                                 velocity = slerp * mag;
                         }
                     }

@@ -65,9 +65,9 @@ namespace TitanTale.Effects
             truePosition = position - (TitanTale.WorldPosition * 2.5f);
             this.position = truePosition;
             FixPosition();
-            // Origin is at the horizontal centre, 300 scaled pixels down, so the bolt hangs from
+            // Origin is at the horizontal centre, 300 texture pixels down, so the bolt hangs from
             // that point.
-            this.origin = new Vector2((texture.Width / 2) * scaleSize.X, 300 * scaleSize.Y);
+            this.origin = new Vector2(texture.Width / 2, 300);
         }
 
         public void Update(GameTime gameTime)

@@ -606,13 +606,11 @@ namespace TitanTale.NeededAssets
         }
         public static AnimationInfo CyclopsAttack()
         {
-            // The divisor is 3, the per-row count only, while the sheet has 2 rows. Each frame is
-            // therefore the stat divided by 3.
             return new AnimationInfo
             {
                 rowIndex = 0,
                 imagesPerRow = 3,
-                exposureTime = UnitStats.cyclopsAttackSpeed/(3), //Change attack speed here from 0 - inf
+                exposureTime = UnitStats.cyclopsAttackSpeed/(3*2), //Change attack speed here from 0 - inf
                 numberOfRows = 2,
                 id = 1,
             };

@@ -26,7 +26,7 @@ namespace TitanTale.NeededAssets
         private int lastRow;
         private bool finalRow;
         /// <summary>
-        /// Once set, Update does nothing, and neither Play overload clears it.
+        /// Once set, Update does nothing until a Play overload starts another animation.
         /// </summary>
         private bool done;
         private bool attackAnimation;
@@ -52,8 +52,8 @@ namespace TitanTale.NeededAssets
         }
 
         /// <summary>
-        /// This overload never touches rowIndex or imageRowIndex. The source starts at the top row
-        /// while the row counter keeps its old value.
+        /// This overload never touches rowIndex. The source and the row counter start at the top
+        /// row.
         /// </summary>
         public void Play(Animation Animation, bool PlayAll, bool playOnce)
         {
@@ -67,6 +67,7 @@ namespace TitanTale.NeededAssets
                 imageColumnIndex = 0;
                 this.imageTimeElapsed = 0;
 
+                imageRowIndex = 0;
                 source.X = 0;
                 source.Y = 0;
                 source.Width = animation.ImageWidth;
@@ -83,6 +84,7 @@ namespace TitanTale.NeededAssets
                 attackIndex = animation.AttackIndex;
                 attackRow = animation.AttackRow;
                 finalRow = false;
+                done = false;
             }
         }
         /// <summary>
@@ -123,6 +125,7 @@ namespace TitanTale.NeededAssets
                 attackIndex = animation.AttackIndex;
                 attackRow = animation.AttackRow;
                 finalRow = false;
+                done = false;
 
             }
         }
@@ -152,11 +155,12 @@ namespace TitanTale.NeededAssets
 
                     if (playAll && playOnce)
                     {
-                        // Reaching the last column of the last row ends playback for good, because
-                        // done is never reset here.
+                        // Reaching the last column of the last row ends playback until another
+                        // animation is played.
                         if (imageColumnIndex == lastFrame && imageRowIndex == lastRow)
                         {
                             done = true;
+                            playing = false;
                         }
                         // Attack is reported only on the exact column and row, so the tick that
                         // passes it returns true once.
@@ -188,13 +192,13 @@ namespace TitanTale.NeededAssets
                     else
                     {
                         // When playing once, a wrap to column 0 is turned back into the last
-                        // frame, so the clip freezes there. It keeps being re-evaluated on every
-                        // exposure tick.
-                        if (playOnce && imageColumnIndex == 0)
+                        // frame, so the clip freezes there. A frozen clip reports no attack.
+                        bool held = playOnce && imageColumnIndex == 0;
+                        if (held)
                         {
                             imageColumnIndex = lastFrame;
                         }
-                        if (imageColumnIndex == attackIndex && attackAnimation)
+                        if (imageColumnIndex == attackIndex && attackAnimation && !held)
                         {
                             // When looping the whole sheet, the attack column only counts on
                             // attackRow. A single-row clip fires on the column alone.
@@ -294,8 +298,9 @@ namespace TitanTale.NeededAssets
         public void Pause()
         {
             // Freezes by setting a frame time so large that Update's threshold is never reached.
-            // The real value is kept in storedTime for Resume.
-            storedTime = animation.ExposureTime;
+            // The real value is kept in storedTime for Resume, once, so a second Pause keeps it.
+            if (playing)
+                storedTime = animation.ExposureTime;
             animation.ExposureTime = 1000000000;
             playing = false;
         }
@@ -314,9 +319,8 @@ namespace TitanTale.NeededAssets
         /// </summary>
         public void Reset()
         {
-            // Doubles the shared Animation's frame time on each call. The timer itself is not
-            // cleared.
-            animation.ExposureTime *= 2;
+            // Clears the frame timer; the shared Animation's frame time is left as it is.
+            imageTimeElapsed = 0;
             imageRowIndex = 0;
             imageColumnIndex = 0;
 

@@ -396,8 +396,8 @@ namespace TitanTale.NeededAssets
             // A count change here is taken to mean a unit was just spawned. After sorting, the
             // last list element receives active Rage (0) and Frenzy (3), so late spawns share the
             // buff. The last element is the one lowest on screen, which is not always the new
-            // unit.
-            if (playerUnitCount != playerUnits.Count)
+            // unit. An emptied list has no last element to buff.
+            if (playerUnitCount != playerUnits.Count && playerUnits.Count > 0)
             {
                 SortList(playerUnits);
                 if (powers[0] != null) { powers[0].ApplyEffect(playerUnits.Last()); }

@@ -12,7 +12,7 @@ using TitanTale.UnitClasses.Abilities.StatusEffects;
 namespace TitanTale.UnitClasses
 {
     /// <summary>
-    /// A lane fighter. Each frame it moves, picks the first living foe whose target point is within
+    /// A lane fighter. Each frame it moves, picks the last living foe whose target point is within
     /// attackRange, and attacks on the frame the animation reports an attack. Subclasses supply
     /// sounds, projectiles and animation rows through the virtual members.
     /// </summary>

@@ -167,9 +167,10 @@ namespace TitanTale.VillageInfo {
         /// </summary>
         public void DecreaseWorkers() {
             workers--;
-            // Population is subtracted even when workers is already 0, so WorkerPopulation can go
-            // negative while the worker count is clamped.
-            WorkerPopulation -= WorkerPopulationWorth;
+            // Population is subtracted only for a worker there was, so it cannot go negative
+            // while the worker count is clamped.
+            if (workers >= 0)
+                WorkerPopulation -= WorkerPopulationWorth;
             if (workers < 0) {
                 workers = 0;
             }
@@ -181,7 +182,8 @@ namespace TitanTale.VillageInfo {
         public void DecreaseWorkers(int amount) {
             workers--;
             this.WorkerPopulationWorth = amount;
-            WorkerPopulation -= WorkerPopulationWorth;
+            if (workers >= 0)
+                WorkerPopulation -= WorkerPopulationWorth;
             if (workers < 0) {
                 workers = 0;
             }

@@ -47,7 +47,8 @@ namespace TitanTale.UnitClasses.Bosses
                         CheckAttackAnimation();
                     else
                     {
-                        PlayIdle();
+                        if (animationInfo.id != 3)
+                            PlayIdle();
                         if (attackDelay > AttackSpeed * 2)
                             attackDelay = 0;
                     }

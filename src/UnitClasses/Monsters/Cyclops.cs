@@ -64,7 +64,8 @@ namespace TitanTale.UnitClasses.Monsters
 
                     else
                         {
-                        PlayIdle();
+                        if (animationInfo.id != 3)
+                            PlayIdle();
 
                         // The swing plays while attackDelay is below AttackSpeed and idle plays
                         // after; the cycle resets once attackDelay passes twice the reduced speed.

@@ -73,12 +73,12 @@ namespace TitanTale.UnitClasses.Abilities.Powers
 
             healProgress += (float)gameTime.ElapsedGameTime.TotalSeconds;
 
-            // Strictly greater, so with 1 s ticks and 5 s duration the last tick may land on the
-            // finishing frame or be missed.
+            // Overshoot is carried into the next tick, so with 1 s ticks and 5 s duration the last
+            // tick lands on the finishing frame.
             if (healProgress > Increment)
             {
                 Heal = true;
-                healProgress = 0;
+                healProgress -= Increment;
             }
         }
 

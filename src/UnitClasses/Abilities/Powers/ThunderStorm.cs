@@ -73,14 +73,14 @@ namespace TitanTale.UnitClasses.Abilities.Powers
                 strikeProgress = 0;
             }
 
-            // Finished bolts are removed while iterating forward, so the bolt after a removed one
-            // is skipped until the next frame.
+            // Finished bolts are removed while iterating forward; the index steps back after a
+            // removal so the bolt that moves into its place is still updated this frame.
             for (int i = 0; i < lightning.Count; i++)
             {
                 if (lightning[i].finished == false)
                     lightning[i].Update(gameTime);
                 else
-                    lightning.RemoveAt(i);
+                    lightning.RemoveAt(i--);
             }
 
             // Climbs 0.05 per frame to just above 1.
@@ -125,8 +125,8 @@ namespace TitanTale.UnitClasses.Abilities.Powers
 
                     rnd = TitanTale.random.Next(low, high);
 
-                    // Can still pick doors or bosses that are alive.
-                    while (units[rnd].GetDeathState())
+                    // Draws again until the pick passes the same check: no door, no boss, alive.
+                    while (units[rnd].IsDoor() || units[rnd].IsBoss() || units[rnd].GetDeathState())
                     {
                         rnd = TitanTale.random.Next(low, high);
                     }
