@@ -296,11 +296,12 @@ namespace TitanTale.GUI
             if (enabled)
             {
                 spriteBatch.Draw(TextureLibrary.Instance.FindTexture(textureName), position, null, Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.FlipHorizontally, 0);
-                if (elapsedTime < maxTime)
+                if (elapsedTime > 0 && elapsedTime < maxTime)
                 {
                     Vector2 tmpPosition = TitanTale.ScaleSize * 100;
                     // This cooldown bar is scaled on Y by the fraction of time remaining, using
-                    // the generic Cooldown texture and an origin of (100,100).
+                    // the generic Cooldown texture and an origin of (100,100); none is drawn once
+                    // the time has run out.
                     spriteBatch.Draw(cooldown, new Vector2(position.X + tmpPosition.X, position.Y + tmpPosition.Y), null, Color.Gray, 0, new Vector2(100, 100), new Vector2(TitanTale.ScaleSize.X, (elapsedTime / maxTime) * TitanTale.ScaleSize.Y), SpriteEffects.None, 0);
                 }
             }
@@ -329,8 +330,8 @@ namespace TitanTale.GUI
                         if (boundingBox.Intersects(new Rectangle((int)previousTouch.Position.X - mistakeSpaceX / 2, (int)previousTouch.Position.Y - mistakeSpaceY / 2, mistakeSpaceX, mistakeSpaceY)) && enabled == true)
                         {
                             didGetTouched = true;
-                            // touchedDown stays true after a hit, so it is armed until the next
-                            // release lands outside the button.
+                            // A hit disarms the button, so the next click needs a new press.
+                            touchedDown = false;
                             touchedDownInside = false;
                         }
                         else

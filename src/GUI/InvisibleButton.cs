@@ -144,6 +144,7 @@ namespace TitanTale.GUI
 						if (boundingBox.Intersects(new Rectangle((int)previousTouch.Position.X - mistakeSpaceX / 2, (int)previousTouch.Position.Y - mistakeSpaceY / 2, mistakeSpaceX, mistakeSpaceY)) && enabled)
 						{
 							hit = true;
+							touchedDown = false;
 							touchedDownInside = false;
 						}
 						else
@@ -208,6 +209,7 @@ namespace TitanTale.GUI
 						if (boundingBox.Intersects(new Rectangle((int)previousTouch.Position.X - mistakeSpaceX / 2, (int)previousTouch.Position.Y - mistakeSpaceY / 2, mistakeSpaceX, mistakeSpaceY)) && enabled)
 						{
 							hit = true;
+							touchedDown = false;
 							touchedDownInside = false;
 						}
 						else
