@@ -86,11 +86,10 @@ namespace TitanTale.CameraData
  
         public static void Initialize(Viewport viewport, Rectangle levelLimits){
             originalPosition = Vector2.Zero;
-            Position = new Vector2(0, 0);
-            // Limits and Position are set before viewPort here, so they are clamped against the
-            // previous viewport's size.
-            Limits = levelLimits;
+            // viewPort is set first, so Limits and Position are clamped against its size.
             viewPort = viewport;
+            Position = new Vector2(0, 0);
+            Limits = levelLimits;
             Origin = new Vector2(viewPort.Width/2f, viewPort.Height/2f);
             Zoom = 1f;
         }

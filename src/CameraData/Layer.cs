@@ -210,9 +210,8 @@ namespace TitanTale.CameraData
             }
             else
             {
-                // Every element of Sprites must be an AnimatedSprite when HasAnimatedSprite is
-                // set, or the foreach cast throws.
-                foreach (AnimatedSprite sprite in Sprites) //why are we casting this to an animated sprite
+                // Once an animated sprite is added, the animated sprites are the ones moved here.
+                foreach (AnimatedSprite sprite in AnimatedSprites)
                 {
                     sprite.UpdatePosition();
                 }
