@@ -679,14 +679,14 @@ namespace TitanTale.NeededAssests.ButtonControls
 
         /// <summary>
         /// Re-enables the hero button first, so it is not counted as disabled. It then moves left
-        /// one button width for each disabled main button. With arcade defaults, indexes 2, 3 and 5
-        /// are disabled, so it moves 3 widths from slot 4 to slot 1. Calling this twice moves it
-        /// again.
+        /// one button width for each disabled main button before it. With arcade defaults, indexes
+        /// 2 and 3 are disabled, so it moves 2 widths from slot 4 to slot 2. Calling this twice
+        /// moves it again.
         /// </summary>
         public void FixMainHeroPosition()
         {
             mainButtons[heroIndex].SetDisabled(false);
-            for (int index = 0; index < mainButtonCount; index++)
+            for (int index = 0; index < heroIndex; index++)
             {
                 if (mainButtons[index].IsDisabled())
                 {
@@ -724,15 +724,15 @@ namespace TitanTale.NeededAssests.ButtonControls
         }
 
         /// <summary>
-        /// Finds the highest disabled index. Each button after it moves one width toward that
-        /// disabled button's X: left if it sits to the right, otherwise right. If nothing is
-        /// disabled, the row is repacked evenly from button 0's position.
+        /// Finds the highest disabled index before the hero. Each button after it moves one width
+        /// toward that disabled button's X: left if it sits to the right, otherwise right. If none
+        /// before the hero is disabled, the row is repacked evenly from button 0's position.
         /// </summary>
         public void CorrentMainButtonPosition()
         {
             bool started = false;
             int disabledButton = 0;
-            for (int index = 0; index < mainButtonCount; index++)
+            for (int index = 0; index < heroIndex; index++)
             {
                 if (mainButtons[index].IsDisabled())
                 {
