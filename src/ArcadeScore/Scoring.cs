@@ -41,11 +41,11 @@ namespace TitanTale.ArcadeScore {
         }
 
         public void DrawHighScore(SpriteBatch spriteBatch, ulong highScore) {
-            spriteBatch.DrawString(font, "Arcade HighScore: " + highScore.ToString(), new Vector2((TitanTale.ScreenSize.X / 2 - ((font.MeasureString("Arcade HighScore: " + highScore.ToString())).X/2)), ((font.MeasureString("X")).Y * TitanTale.ScaleSize.Y / 3f)), Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 1.0f);
+            spriteBatch.DrawString(font, "Arcade HighScore: " + highScore.ToString(), new Vector2((TitanTale.ScreenSize.X / 2 - ((font.MeasureString("Arcade HighScore: " + highScore.ToString())).X * TitanTale.ScaleSize.X / 2)), ((font.MeasureString("X")).Y * TitanTale.ScaleSize.Y / 3f)), Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 1.0f);
         }
 
         public void Draw(SpriteBatch spriteBatch) {
-            spriteBatch.DrawString(font, CurrentScore.ToString(), new Vector2((TitanTale.ScreenSize.X / 2 - ((font.MeasureString(CurrentScore.ToString())).X / 2)), ((font.MeasureString("X")).Y * TitanTale.ScaleSize.Y / 3f)), Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 1.0f);
+            spriteBatch.DrawString(font, CurrentScore.ToString(), new Vector2((TitanTale.ScreenSize.X / 2 - ((font.MeasureString(CurrentScore.ToString())).X * TitanTale.ScaleSize.X / 2)), ((font.MeasureString("X")).Y * TitanTale.ScaleSize.Y / 3f)), Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 1.0f);
         }
 
         public void Draw(SpriteBatch spriteBatch, ulong highScore)

@@ -21,8 +21,7 @@ namespace TitanTale.NeededAssests.GameStats
         internal SpriteFont font = TextureLibrary.Instance.GameFont;
 
         /// <summary>
-        /// position is scaled once here, and Draw multiplies by ScaleSize again for rows 2 to 4 and
-        /// the text. So every element except the first icon ends up scaled twice.
+        /// position is scaled once here; Draw scales only the offsets added to it.
         /// </summary>
         internal Vector2 position = new Vector2(300, 160) * TitanTale.ScaleSize;
         internal float offset = 30;
@@ -42,19 +41,18 @@ namespace TitanTale.NeededAssests.GameStats
 
         public virtual void Draw(SpriteBatch spriteBatch)
         {
-            // The first icon uses the already-scaled position without the extra scale used by the
-            // other elements.
+            // position is already scaled, so only the offsets from it are scaled here.
             spriteBatch.Draw(Icon1, position, Color.White);
-            spriteBatch.DrawString(font , stat1 , new Vector2(position.X + offset, position.Y) * TitanTale.ScaleSize ,Color.White , 0 , Vector2.Zero , TitanTale.ScaleSize , SpriteEffects.None , 0 );
+            spriteBatch.DrawString(font , stat1 , position + new Vector2(offset, 0) * TitanTale.ScaleSize ,Color.White , 0 , Vector2.Zero , TitanTale.ScaleSize , SpriteEffects.None , 0 );
 
-            spriteBatch.Draw(Icon2, new Vector2(position.X, position.Y + offset) * TitanTale.ScaleSize, Color.White);
-            spriteBatch.DrawString(font, stat2, new Vector2(position.X + offset, position.Y + offset) * TitanTale.ScaleSize, Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 0);
+            spriteBatch.Draw(Icon2, position + new Vector2(0, offset) * TitanTale.ScaleSize, Color.White);
+            spriteBatch.DrawString(font, stat2, position + new Vector2(offset, offset) * TitanTale.ScaleSize, Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 0);
 
-            spriteBatch.Draw(Icon3, new Vector2(position.X, position.Y + (offset * 2)) * TitanTale.ScaleSize, Color.White);
-            spriteBatch.DrawString(font, stat3, new Vector2(position.X + offset, position.Y + ( offset * 2)) * TitanTale.ScaleSize, Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 0);
+            spriteBatch.Draw(Icon3, position + new Vector2(0, offset * 2) * TitanTale.ScaleSize, Color.White);
+            spriteBatch.DrawString(font, stat3, position + new Vector2(offset, offset * 2) * TitanTale.ScaleSize, Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 0);
 
-            spriteBatch.Draw(Icon4, new Vector2(position.X, position.Y + (offset * 3)) * TitanTale.ScaleSize, Color.White);
-            spriteBatch.DrawString(font, stat4, new Vector2(position.X + offset, position.Y + (offset * 3)) * TitanTale.ScaleSize, Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 0);
+            spriteBatch.Draw(Icon4, position + new Vector2(0, offset * 3) * TitanTale.ScaleSize, Color.White);
+            spriteBatch.DrawString(font, stat4, position + new Vector2(offset, offset * 3) * TitanTale.ScaleSize, Color.White, 0, Vector2.Zero, TitanTale.ScaleSize, SpriteEffects.None, 0);
         }
 
     }

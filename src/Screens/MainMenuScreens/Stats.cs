@@ -275,9 +275,9 @@ namespace TitanTale.Screens.MainMenuScreens
                 case 9:
                     result = "Crossbow Guy Level 1"; break;
                 case 10:
-                    result = "Crossbow Guy Level 1"; break;
+                    result = "Crossbow Guy Level 2"; break;
                 case 11:
-                    result = "Crossbow Guy Level 1"; break;
+                    result = "Crossbow Guy Level 3"; break;
                 case 12:
                     result = "Cavalry (Horse Guy)"; break;
                 case 13:
