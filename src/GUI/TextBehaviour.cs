@@ -74,11 +74,11 @@ namespace TitanTale.GUI
         {
             string[] parts = new string[2];
 
-            // Word is treated as a regex pattern. Only the text between the first and second match
-            // is returned; for example, "a\nb\nc" split on "\n" gives "b".
+            // Word is matched as plain text, as Contains does. Only the text between the first and
+            // second match is returned; for example, "a\nb\nc" split on "\n" gives "b".
             if (name.Contains(word))
             {
-                parts = System.Text.RegularExpressions.Regex.Split(name, word);
+                parts = System.Text.RegularExpressions.Regex.Split(name, System.Text.RegularExpressions.Regex.Escape(word));
                 name = parts[1];
             }
 

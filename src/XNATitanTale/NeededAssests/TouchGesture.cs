@@ -12,8 +12,8 @@ namespace XNATitanTale.NeededAssests
     {
         //determines how far the user must travel in order to be considered a swipe
         private const float swipeCharacteristicsDelta = 200;
-        //the amount of time in between slides
-        private const float recordTimeIntervals = .1f;
+        //the amount of time in between slides, in milliseconds
+        private const float recordTimeIntervals = 100;
 
         /// <summary>
         /// Defaults to waitingForTouch, the first enum member, so no setup is needed before the
@@ -66,7 +66,7 @@ namespace XNATitanTale.NeededAssests
                     {
                         if (currentTouch[0].State != TouchLocationState.Released)
                         {
-                            // The interval is compared against a difference in TotalMilliseconds.
+                            // Records one position every recordTimeIntervals milliseconds.
                             if (gameTime.TotalGameTime.TotalMilliseconds - lastRecordedTouchedTime > recordTimeIntervals)
                             {
                                 recordTouchAt(currentTouch[0].Position);
