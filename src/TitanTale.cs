@@ -122,6 +122,13 @@ namespace TitanTale
         {
             currentTouch = TouchPanel.GetState();
             elapsedTime += (float)gameTime.ElapsedGameTime.TotalMilliseconds;
+            // Each second the frames drawn in it become fps.
+            if (elapsedTime >= 1000)
+            {
+                fps = totalFrames;
+                totalFrames = 0;
+                elapsedTime = 0;
+            }
 
             if (GamePad.GetState(PlayerIndex.One).Buttons.Back == ButtonState.Pressed)
             {
@@ -471,8 +478,7 @@ namespace TitanTale
 
         protected override void Draw(GameTime gameTime)
         {
-            // The frame counter is incremented here, but fps is passed to the main menu as it
-            // stands.
+            // The frame counter is incremented here; Update turns it into fps each second.
             totalFrames++;
             // The screen is cleared to black every frame; the background field is never used for
             // this.

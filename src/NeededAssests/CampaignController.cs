@@ -428,8 +428,8 @@ namespace TitanTale.NeededAssests
                     case CampaignState.Other:
                         spriteBatch.Draw(TextureLibrary.Instance.Loading, new Rectangle(0, 0, (int)TitanTale.ScreenSize.X, (int)TitanTale.ScreenSize.Y), Color.White);
 
-                        // The loading screen stays up until asec passes half a second of
-                        // accumulated Other-state time. Only then is the pending method invoked,
+                        // The loading screen stays up until asec passes half a second in the
+                        // Other state. Only then is the pending method invoked,
                         // and it is invoked from Draw rather than Update.
                         if (asec > .5)
                         {
@@ -964,7 +964,8 @@ namespace TitanTale.NeededAssests
         private void InvokeMethodAfterTutorial()
         {
             // This does not invoke anything directly. It enters the loading state, and the pending
-            // method runs from Draw once asec exceeds 0.5.
+            // method runs from Draw once asec exceeds 0.5, counted from here.
+            asec = 0;
             campaignState = CampaignState.Other;
         }
 

@@ -16,7 +16,7 @@ namespace TitanTale.Story
 		/// <summary>
 		/// The text is shown exactly as written here, so any wording change appears on screen.
 		/// </summary>
-		static string level9Info = "Catapults do large amounts of area of effect damage. You them to break up large groups of enemies";
+		static string level9Info = "Catapults do large amounts of area of effect damage. Use them to break up large groups of enemies";
 		static string level10Info = "Your Archers now have the longest range.";
 		static string level11Info = "Remember to grow your population space so you can create more units.";
 		static string level12Info = "The Titans have come to defend the city!";

@@ -122,6 +122,7 @@ namespace TitanTale.Screens.MainMenuScreens
             godPowerButtons[2] = new Button("HealButton", new Vector2(125, 65) * TitanTale.ScaleSize, "HealButton", this, false, 50);
             godPowerButtons[3] = new Button("StormButton", new Vector2(185, 65) * TitanTale.ScaleSize, "StormButton", this, false, 60);
 
+            tutorialState = TutorialState.Welcome;
             endHit = false;
         }
 
@@ -173,6 +174,7 @@ namespace TitanTale.Screens.MainMenuScreens
             godPowerButtons[2] = new Button("HealButton", new Vector2(125, 65) * TitanTale.ScaleSize, "HealButton", this, false, 50);
             godPowerButtons[3] = new Button("StormButton", new Vector2(185, 65) * TitanTale.ScaleSize, "StormButton", this, false, 60);
 
+            tutorialState = TutorialState.Welcome;
             endHit = false;
             endHit = false;
         }

@@ -133,7 +133,8 @@ namespace TitanTale.Story.Chapters
         }
 
         /// <summary>
-        /// Sets fadeLastWords so the rest of the narration can be faded out rather than cut off.
+        /// Stops the voice-over at once and fades the story out faster; fadeLastWords makes a
+        /// chapter with a closing picture pass over it.
         /// </summary>
         public void SkipHit()
         {
