@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Reflection;
 using Microsoft.Xna.Framework.Media;
@@ -282,6 +284,21 @@ namespace TitanTale.Tests
 
             // Level 2 now opens.
             OpenLevel(2);
+        }
+
+        [Fact]
+        public void AStarFileOfFewerLevelsIsSavedOverWithEveryLevel()
+        {
+            IsolatedStorageFile storage = (IsolatedStorageFile)typeof(SaveManager).GetField("storage", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            // Stars saved when the campaign had two levels, loaded as the game loads them at its
+            // start, which saves them back.
+            game.On(() =>
+            {
+                using (StreamWriter old = new StreamWriter(storage.CreateFile("star.dat")))
+                    old.Write("3\n2\n");
+                Controller.Initialize();
+            });
+            Assert.NotNull(game.On(() => SaveManager.LoadStars(16)));
         }
 
         [Fact]

@@ -182,6 +182,9 @@ namespace TitanTale.Tests
                 if (kept[file] != null)
                     storage.DeleteFile(file);
             }
+            // The stats as saved when there were fewer units: the totals, and one unit's count.
+            using (StreamWriter old = new StreamWriter(storage.CreateFile("stats.dat")))
+                old.Write("0\n0\n0\n0\n0\n0\n0\n");
             try
             {
                 // Three battles end, each handing its figures to the saves as the victory screen

@@ -67,7 +67,7 @@ namespace TitanTale.Save
             try
             {
                 IsolatedStorageFileStream stream = new IsolatedStorageFileStream(worldDataFile + extension, FileMode.Open, storage);
-                StreamReader reader = new StreamReader(stream);
+                using StreamReader reader = new StreamReader(stream);
                 ret = int.Parse(reader.ReadLine());
                 
                 reader.Close();
@@ -111,7 +111,7 @@ namespace TitanTale.Save
                 try
                 {
                     stream = new IsolatedStorageFileStream(extraFile, FileMode.Open, storage);
-                    StreamReader reader = new StreamReader(stream);
+                    using StreamReader reader = new StreamReader(stream);
 
                     // A value too large for a double falls back to MaxValue instead of aborting
                     // the whole read.
@@ -240,7 +240,7 @@ namespace TitanTale.Save
             try
             {
                 IsolatedStorageFileStream stream = new IsolatedStorageFileStream(extraFile, FileMode.Open, storage);
-                StreamReader reader = new StreamReader(stream);
+                using StreamReader reader = new StreamReader(stream);
 
                 try { toReturn.goldCollected = Double.Parse(reader.ReadLine()); }
                 catch (OverflowException) { toReturn.goldCollected = Double.MaxValue; }
@@ -305,7 +305,7 @@ namespace TitanTale.Save
             try
             {
                 IsolatedStorageFileStream stream = new IsolatedStorageFileStream(settingsFile + extension, FileMode.Open, storage);
-                StreamReader reader = new StreamReader(stream);
+                using StreamReader reader = new StreamReader(stream);
 
                 toReturn.backgroundMusic = bool.Parse(reader.ReadLine());
                 toReturn.soundEffects = bool.Parse(reader.ReadLine());
@@ -344,7 +344,7 @@ namespace TitanTale.Save
             try
             {
                 IsolatedStorageFileStream stream = new IsolatedStorageFileStream(doneFirstTutorialFile + extension, FileMode.Open, storage);
-                StreamReader reader = new StreamReader(stream);
+                using StreamReader reader = new StreamReader(stream);
 
                 toReturn = bool.Parse(reader.ReadLine());
 
@@ -378,7 +378,7 @@ namespace TitanTale.Save
             try
             {
                 IsolatedStorageFileStream stream = new IsolatedStorageFileStream(arcadeFile + extension, FileMode.Open, storage);
-                StreamReader reader = new StreamReader(stream);
+                using StreamReader reader = new StreamReader(stream);
                 toReturn = UInt64.Parse(reader.ReadLine());
                 reader.Close();
             }
@@ -420,7 +420,7 @@ namespace TitanTale.Save
             try
             {
                 IsolatedStorageFileStream stream = new IsolatedStorageFileStream(starFile + extension, FileMode.Open, storage);
-                StreamReader reader = new StreamReader(stream);
+                using StreamReader reader = new StreamReader(stream);
 
                 for (int i = 0; i < toReturn.Length; i++)
                 {
@@ -455,7 +455,7 @@ namespace TitanTale.Save
             try
             {
                 IsolatedStorageFileStream stream = new IsolatedStorageFileStream(gemFile + extension, FileMode.Open, storage);
-                StreamReader reader = new StreamReader(stream);
+                using StreamReader reader = new StreamReader(stream);
 
                 toReturn = int.Parse(reader.ReadLine());
 
@@ -488,7 +488,7 @@ namespace TitanTale.Save
             {
                 IsolatedStorageFileStream stream = new IsolatedStorageFileStream(difFile + extension, FileMode.Open, storage);
 
-                StreamReader reader = new StreamReader(stream);
+                using StreamReader reader = new StreamReader(stream);
 
                 toReturn = int.Parse(reader.ReadLine());
 
