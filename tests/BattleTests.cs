@@ -1,6 +1,10 @@
+using System;
+using System.Collections;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
 using TitanTale.CameraData;
 using TitanTale.Levels;
 using TitanTale.NeededAssets;
@@ -243,6 +247,30 @@ namespace TitanTale.Tests
             game.Frames(2);
             Assert.Equal(3, game.On(() => battle.village.GetCurrentWorship()));
             game.ToMenu();
+        }
+
+        [Fact]
+        public void ADeathOnTheScreenIsSilentWhileTheGameIsMuted()
+        {
+            game.ToMenu();
+            FieldInfo playing = typeof(SoundEffect).Assembly.GetType("Microsoft.Xna.Framework.Audio.SoundEffectInstancePool").GetField("_playingInstances", BindingFlags.NonPublic | BindingFlags.Static);
+            // How many effects a death in the middle of the screen starts.
+            Func<int> death = () => game.On(() =>
+            {
+                int before = ((IList)playing.GetValue(null)).Count;
+                SoundManager.PlaySoundAtPosition(new Vector2(400, 240), SoundLibrary.GetDeathSound());
+                return ((IList)playing.GetValue(null)).Count - before;
+            });
+            game.On(() => SoundManager.isMuted = true);
+            try
+            {
+                Assert.Equal(0, death());
+            }
+            finally
+            {
+                game.On(() => SoundManager.isMuted = false);
+            }
+            Assert.Equal(1, death());
         }
 
         [Fact]

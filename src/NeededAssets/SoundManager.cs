@@ -470,8 +470,10 @@ namespace TitanTale.NeededAssets
 
                 // Sounds at or below one tenth volume are skipped, so the audible range ends
                 // before the full offset is reached.
-                if (soundInstance.Volume > 0.1f && global::TitanTale.Screens.MainMenuScreens.Settings.settings.soundEffects == true)
+                if (soundInstance.Volume > 0.1f && global::TitanTale.Screens.MainMenuScreens.Settings.settings.soundEffects == true && !isMuted)
                     soundInstance.Play();
+                else
+                    soundInstance.Dispose();
             }
             catch (InstancePlayLimitException)
             {
