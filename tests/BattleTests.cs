@@ -1,11 +1,8 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
 using TitanTale.Ammunition;
 using TitanTale.CameraData;
 using TitanTale.Levels;
@@ -305,14 +302,8 @@ namespace TitanTale.Tests
         public void ADeathOnTheScreenIsSilentWhileTheGameIsMuted()
         {
             game.ToMenu();
-            FieldInfo playing = typeof(SoundEffect).Assembly.GetType("Microsoft.Xna.Framework.Audio.SoundEffectInstancePool").GetField("_playingInstances", BindingFlags.NonPublic | BindingFlags.Static);
             // How many effects a death in the middle of the screen starts.
-            Func<int> death = () => game.On(() =>
-            {
-                int before = ((IList)playing.GetValue(null)).Count;
-                SoundManager.PlaySoundAtPosition(new Vector2(400, 240), SoundLibrary.GetDeathSound());
-                return ((IList)playing.GetValue(null)).Count - before;
-            });
+            Func<int> death = () => game.EffectsStarted(() => SoundManager.PlaySoundAtPosition(new Vector2(400, 240), SoundLibrary.GetDeathSound()));
             game.On(() => SoundManager.isMuted = true);
             try
             {

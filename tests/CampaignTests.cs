@@ -289,7 +289,7 @@ namespace TitanTale.Tests
         [Fact]
         public void AStarFileOfFewerLevelsIsSavedOverWithEveryLevel()
         {
-            IsolatedStorageFile storage = (IsolatedStorageFile)typeof(SaveManager).GetField("storage", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            IsolatedStorageFile storage = game.Storage;
             // Stars saved when the campaign had two levels, loaded as the game loads them at its
             // start, which saves them back.
             game.On(() =>

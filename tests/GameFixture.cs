@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
@@ -6,6 +7,7 @@ using System.IO.IsolatedStorage;
 using System.Reflection;
 using System.Threading;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input.Touch;
 using TitanTale.Save;
 using TitanTale.Screens;
@@ -186,15 +188,36 @@ namespace TitanTale.Tests
         }
 
         /// <summary>
+        /// How many sound effects the call starts, counted in MonoGame's pool of playing ones.
+        /// </summary>
+        public int EffectsStarted(Action play)
+        {
+            FieldInfo playing = typeof(SoundEffect).Assembly.GetType("Microsoft.Xna.Framework.Audio.SoundEffectInstancePool").GetField("_playingInstances", BindingFlags.NonPublic | BindingFlags.Static);
+            return On(() =>
+            {
+                int before = ((IList)playing.GetValue(null)).Count;
+                play();
+                return ((IList)playing.GetValue(null)).Count - before;
+            });
+        }
+
+        /// <summary>
+        /// The save folder that the game's SaveManager writes to.
+        /// </summary>
+        internal IsolatedStorageFile Storage
+        {
+            get { return (IsolatedStorageFile)typeof(SaveManager).GetField("storage", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null); }
+        }
+
+        /// <summary>
         /// Removes a save file, as a save that never held it; the tests share one save folder.
         /// </summary>
         public void Forget(string file)
         {
             On(() =>
             {
-                IsolatedStorageFile storage = (IsolatedStorageFile)typeof(SaveManager).GetField("storage", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                if (storage.FileExists(file))
-                    storage.DeleteFile(file);
+                if (Storage.FileExists(file))
+                    Storage.DeleteFile(file);
             });
         }
 

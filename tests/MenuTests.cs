@@ -1,11 +1,9 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.IsolatedStorage;
 using System.Reflection;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Media;
 using TitanTale.NeededAssets;
@@ -109,13 +107,7 @@ namespace TitanTale.Tests
             game.ToMenu();
             Open(SettingsButton, MenuState.Settings);
             // How many effects a button click starts: the one the sound manager plays, or none.
-            FieldInfo playing = typeof(SoundEffect).Assembly.GetType("Microsoft.Xna.Framework.Audio.SoundEffectInstancePool").GetField("_playingInstances", BindingFlags.NonPublic | BindingFlags.Static);
-            Func<int> click = () => game.On(() =>
-            {
-                int before = ((IList)playing.GetValue(null)).Count;
-                SoundManager.PlaySound(SoundLibrary.ButtonClick);
-                return ((IList)playing.GetValue(null)).Count - before;
-            });
+            Func<int> click = () => game.EffectsStarted(() => SoundManager.PlaySound(SoundLibrary.ButtonClick));
 
             Tap(MusicToggle);
             Tap(EffectsToggle);
@@ -174,7 +166,7 @@ namespace TitanTale.Tests
         public void StatsShowTheLifetimeFiguresOfTheSaves()
         {
             game.ToMenu();
-            IsolatedStorageFile storage = (IsolatedStorageFile)typeof(SaveManager).GetField("storage", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            IsolatedStorageFile storage = game.Storage;
             var kept = new Dictionary<string, byte[]>();
             foreach (string file in new[] { "hs.dat", "stats.dat" })
             {
