@@ -33,8 +33,8 @@ namespace TitanTale.Ammunition
 
             // Converted in place, so a second Shoot would convert an already converted angle; Fire
             // allows only one shot.
-            angle = (float)((float)angle * DEG_TO_RAD);
-            speed = (float)(xTarget / ((Math.Cos(angle) * Math.Sqrt(2.0f * (yTarget + System.Math.Tan(angle) * xTarget) / (float)GRAVITY))));
+            angle = (float)(angle * DEG_TO_RAD);
+            speed = (float)(xTarget / ((Math.Cos(angle) * Math.Sqrt(2.0f * (yTarget + System.Math.Tan(angle) * xTarget) / GRAVITY))));
             velocity.X = (float)(System.Math.Cos(angle) * speed);
             velocity.Y = (float)(System.Math.Sin(angle) * -speed);
 

@@ -37,7 +37,7 @@ namespace TitanTale.Ammunition
             float speedX = xTarget / time;
             // Vertical speed that cancels the gravity drop over the flight: the offset minus half
             // g t squared, divided by t.
-            float speedY = (float)(target.Y + 0.5f * -GRAVITY * time * time - truePosition.Y);
+            float speedY = target.Y + 0.5f * -GRAVITY * time * time - truePosition.Y;
 
             speedY /= time;
 
