@@ -39,9 +39,7 @@ namespace TitanTale.Ammunition
 
             double part4 = (GRAVITY * xTarget);
 
-            float tempAngle = (float)Math.Atan(part3 / part4);
-
-            angle = tempAngle;
+            angle = (float)Math.Atan(part3 / part4);
 
             velocity.X = (float)(System.Math.Cos(angle) * speed);
             velocity.Y = (float)(System.Math.Sin(angle) * -speed);

@@ -342,9 +342,7 @@ namespace TitanTale.UnitClasses
         /// </summary>
         internal Vector2 DoorUpdatePoint()
         {
-            Vector2 result = Movement > 0 ? Position + FrontDifference() : Position - EnemyFrontDifference();             
-
-            return result;
+            return Movement > 0 ? Position + FrontDifference() : Position - EnemyFrontDifference();
         }
         public override bool IsDoor()
         {

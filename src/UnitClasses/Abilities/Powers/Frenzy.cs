@@ -60,9 +60,7 @@ namespace TitanTale.UnitClasses.Abilities.Powers
 
         public override void ApplyEffect(Unit unit)
         {
-            float progress = GetProgressDifference();
-
-            unit.ApplyFrenzy(progress, MoveIncrease, AttackSpeedIncrease);
+            unit.ApplyFrenzy(GetProgressDifference(), MoveIncrease, AttackSpeedIncrease);
         }
     }
 }

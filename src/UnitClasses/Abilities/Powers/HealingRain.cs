@@ -52,9 +52,7 @@ namespace TitanTale.UnitClasses.Abilities.Powers
 
             // Spreads the total over the ticks: GetHeal gives 1 / 5 = 0.2, times 250, so 50 per
             // tick.
-            float amount = this.Increment / this.Duration;
-
-            this.HealAmount = amount * inc.value;
+            this.HealAmount = this.Increment / this.Duration * inc.value;
 
             this.Name = inc.name;
 

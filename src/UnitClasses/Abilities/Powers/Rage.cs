@@ -63,9 +63,7 @@ namespace TitanTale.UnitClasses.Abilities.Powers
 
         public override void ApplyEffect(Unit unit)
         {
-            float progress = GetProgressDifference();
-
-            unit.ApplyRageMode(progress, DamageMod, ArmorReduction);
+            unit.ApplyRageMode(GetProgressDifference(), DamageMod, ArmorReduction);
         }
     }
 }
