@@ -455,7 +455,7 @@ namespace TitanTale.UnitClasses {
         public Stats Ajax() {
             Stats info = new Stats();
             info.movement = 95;
-            info.attackSpeed = 1.1f;
+            info.attackSpeed = ajaxAttackSpeed;
             info.attackRange = 75;
             info.health = 200;
             info.minDamage = 40;
