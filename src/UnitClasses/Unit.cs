@@ -1541,12 +1541,12 @@ namespace TitanTale.UnitClasses
         }
         public float Distance(float A, float B)
         {
-            float num = A - B;
-            if (num < 0)
+            float distance = A - B;
+            if (distance < 0)
             {
-                num *= -1;
+                distance *= -1;
             }
-            return num;
+            return distance;
         }
         public Vector2 UpdateKnockBack(GameTime gameTime)//eventually use gravity stat to allow gliding units to be floating in the air, for a while...
         {
