@@ -1550,12 +1550,12 @@ namespace TitanTale.UnitClasses
         }
         public Vector2 UpdateKnockBack(GameTime gameTime)//eventually use gravity stat to allow gliding units to be floating in the air, for a while...
         {
-            float slowGravity = (gameTime.ElapsedGameTime.Milliseconds / 1000f);
+            float elapsed = (gameTime.ElapsedGameTime.Milliseconds / 1000f);
             // x shrinks with drag each frame but KnockBackDistance is never reduced, so the
             // horizontal step is nearly constant per frame. y is stored back, giving a falling
             // height.
-            float x = KnockBackDistance - (Drag * slowGravity);
-            float y = KnockUpHeight - (Gravity * slowGravity); ;
+            float x = KnockBackDistance - (Drag * elapsed);
+            float y = KnockUpHeight - (Gravity * elapsed); ;
             KnockUpHeight = y;
             return new Vector2(x, y);
         }
