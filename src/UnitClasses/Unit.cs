@@ -470,14 +470,14 @@ namespace TitanTale.UnitClasses
         {
             // All direct hits go through the food formula, which reads this.target. The target
             // must be non-null before this is called.
-            float CerberusIgnoresArmorDamage = this.FoodDamageCalculation(damage, this.foodLevel);
+            float damageAfterArmor = this.FoodDamageCalculation(damage, this.foodLevel);
 
             // Zero or negative results deal no damage and add nothing to totalDamage. The death
             // check below still runs.
-            if (CerberusIgnoresArmorDamage > 0)
+            if (damageAfterArmor > 0)
             {
-                this.totalDamage += CerberusIgnoresArmorDamage;
-                target.Health -= CerberusIgnoresArmorDamage;
+                this.totalDamage += damageAfterArmor;
+                target.Health -= damageAfterArmor;
             }
 
             // The death check sees the target's health after this hit and any earlier hits, so it
