@@ -90,8 +90,8 @@ namespace TitanTale.UnitClasses.SoldierUnits
 
         protected override void FireProjectile(Unit target, float damage)
             {
-            // Fixed arrow speed for every archer tier.
-            float speed = 0.75f;
+            // Fixed arrow travel time for every archer tier.
+            float travelTime = 0.75f;
             Texture2D arrowTexture;
             // Colour follows direction: a positive Movement draws blue arrows, otherwise red.
             if (Movement > 0)
@@ -101,7 +101,7 @@ namespace TitanTale.UnitClasses.SoldierUnits
             HomingArrow arrow =
                 new HomingArrow(spriteBatch, arrowTexture,
                     new Vector2(TruePosition.X, TruePosition.Y - (18 * TitanTale.ScaleSize.Y)),
-                    speed);
+                    travelTime);
             arrow.Fire(target);
 
             // The arrow is added to this unit's list, which keeps updating it after it is fired.

@@ -153,12 +153,13 @@ namespace TitanTale.UnitClasses.SoldierUnits
         }
 
         /// <summary>
-        /// Launches a homing arrow from TruePosition, the raised position, at speed 0.75.
+        /// Launches a homing arrow from TruePosition, the raised position, with a travel time of
+        /// 0.75 seconds.
         /// </summary>
         protected override void FireProjectile(Unit target, float damage)
         {
-            float speed = .75f;
-            HomingArrow arrow = new HomingArrow(spriteBatch, TextureLibrary.Instance.ArrowBlue, TruePosition, speed);
+            float travelTime = .75f;
+            HomingArrow arrow = new HomingArrow(spriteBatch, TextureLibrary.Instance.ArrowBlue, TruePosition, travelTime);
                         
             arrow.Fire(target);
             projectiles.Add(arrow);

@@ -141,7 +141,7 @@ namespace TitanTale.UnitClasses.SoldierUnits
         /// </summary>
         protected override void FireProjectile(Unit target, float damage)
         {
-            float speed = .75f;
+            float travelTime = .75f;
             Texture2D rock = TextureLibrary.Instance.Rock2;
 
             int rand = TitanTale.random.Next(0, 2);
@@ -156,7 +156,7 @@ namespace TitanTale.UnitClasses.SoldierUnits
                     break;
             }
 
-            CatapultRock arrow = new CatapultRock(spriteBatch, rock, TruePosition - new Vector2(0,70 * TitanTale.ScaleSize.Y), speed);
+            CatapultRock arrow = new CatapultRock(spriteBatch, rock, TruePosition - new Vector2(0,70 * TitanTale.ScaleSize.Y), travelTime);
 
             arrow.Fire(target);
             projectiles.Add(arrow);
