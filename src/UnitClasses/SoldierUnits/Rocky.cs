@@ -156,10 +156,10 @@ namespace TitanTale.UnitClasses.SoldierUnits
                     break;
             }
 
-            CatapultRock arrow = new CatapultRock(spriteBatch, rock, TruePosition - new Vector2(0,70 * TitanTale.ScaleSize.Y), travelTime);
+            CatapultRock catapultRock = new CatapultRock(spriteBatch, rock, TruePosition - new Vector2(0,70 * TitanTale.ScaleSize.Y), travelTime);
 
-            arrow.Fire(target);
-            projectiles.Add(arrow);
+            catapultRock.Fire(target);
+            projectiles.Add(catapultRock);
         }
 
         protected override void PlayAttackSound()
