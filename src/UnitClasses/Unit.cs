@@ -470,14 +470,14 @@ namespace TitanTale.UnitClasses
         {
             // All direct hits go through the food formula, which reads this.target. The target
             // must be non-null before this is called.
-            float CerberusIgnoresArmorDamage = this.FoodDamageCalculation(damage, this.foodLevel);
+            float damageAfterArmor = this.FoodDamageCalculation(damage, this.foodLevel);
 
             // Zero or negative results deal no damage and add nothing to totalDamage. The death
             // check below still runs.
-            if (CerberusIgnoresArmorDamage > 0)
+            if (damageAfterArmor > 0)
             {
-                this.totalDamage += CerberusIgnoresArmorDamage;
-                target.Health -= CerberusIgnoresArmorDamage;
+                this.totalDamage += damageAfterArmor;
+                target.Health -= damageAfterArmor;
             }
 
             // The death check sees the target's health after this hit and any earlier hits, so it
@@ -1541,21 +1541,21 @@ namespace TitanTale.UnitClasses
         }
         public float Distance(float A, float B)
         {
-            float num = A - B;
-            if (num < 0)
+            float distance = A - B;
+            if (distance < 0)
             {
-                num *= -1;
+                distance *= -1;
             }
-            return num;
+            return distance;
         }
         public Vector2 UpdateKnockBack(GameTime gameTime)//eventually use gravity stat to allow gliding units to be floating in the air, for a while...
         {
-            float slowGravity = (gameTime.ElapsedGameTime.Milliseconds / 1000f);
+            float elapsed = (gameTime.ElapsedGameTime.Milliseconds / 1000f);
             // x shrinks with drag each frame but KnockBackDistance is never reduced, so the
             // horizontal step is nearly constant per frame. y is stored back, giving a falling
             // height.
-            float x = KnockBackDistance - (Drag * slowGravity);
-            float y = KnockUpHeight - (Gravity * slowGravity); ;
+            float x = KnockBackDistance - (Drag * elapsed);
+            float y = KnockUpHeight - (Gravity * elapsed); ;
             KnockUpHeight = y;
             return new Vector2(x, y);
         }
