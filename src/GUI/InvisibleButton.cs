@@ -131,9 +131,7 @@ namespace TitanTale.GUI
 				{
 					if (currentTouch.Count > 0)
 					{
-						TouchLocation aux = currentTouch[0];
-
-						if (aux.State == TouchLocationState.Pressed && previousTouch.State == TouchLocationState.Released)
+						if (currentTouch[0].State == TouchLocationState.Pressed && previousTouch.State == TouchLocationState.Released)
 						{
 							touchedDown = true;
 						}
@@ -167,8 +165,7 @@ namespace TitanTale.GUI
 				}
 				else if (currentTouch.Count > 0)
 				{
-					TouchLocation aux = currentTouch[0];
-					if (aux.State == TouchLocationState.Pressed && previousTouch.State == TouchLocationState.Released)
+					if (currentTouch[0].State == TouchLocationState.Pressed && previousTouch.State == TouchLocationState.Released)
 					{
 						if (boundingBox.Intersects(new Rectangle((int)currentTouch[0].Position.X - 10, (int)currentTouch[0].Position.Y - 10, 20, 20)) && enabled)
 						{
@@ -192,11 +189,9 @@ namespace TitanTale.GUI
 				{
 					if (currentTouch.Count > 0)
 					{
-						TouchLocation aux = currentTouch[0];
-
 						// A press starts only when the previous touch was released, so a held
 						// finger does not re-arm the button.
-						if (aux.State == TouchLocationState.Pressed && previousTouch.State == TouchLocationState.Released)
+						if (currentTouch[0].State == TouchLocationState.Pressed && previousTouch.State == TouchLocationState.Released)
 						{
 							touchedDown = true;
 						}
@@ -234,8 +229,7 @@ namespace TitanTale.GUI
 				}
 				else if (currentTouch.Count > 0)
 				{
-					TouchLocation aux = currentTouch[0];
-					if (aux.State == TouchLocationState.Pressed && previousTouch.State == TouchLocationState.Released)
+					if (currentTouch[0].State == TouchLocationState.Pressed && previousTouch.State == TouchLocationState.Released)
 					{
 						// Fixed 20x20 box, which matches the default mistakeSpace values but
 						// ignores any change to them.
