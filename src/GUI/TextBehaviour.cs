@@ -29,8 +29,7 @@ namespace TitanTale.GUI
         /// <param name="maxLength">Float: The maximum width of a line</param>
         public string WrapText(SpriteFont spriteFont, string text, float maxLength)
         {
-            string inputString = text;
-            string[] words = inputString.Split(' ');
+            string[] words = text.Split(' ');
             StringBuilder stringBuilder = new StringBuilder();
             float length = 0;
             float spaceWidth = spriteFont.MeasureString(" ").X;
