@@ -90,10 +90,9 @@ namespace TitanTale.Story
             // Rewrapped every frame so text changed by Initialize shows on the next update; width
             // is 600 pixels scaled.
             currentInfo = text.WrapText(font, baseInfo, 600 * TitanTale.ScaleSize.X);
-            Vector2 temp = font.MeasureString(currentInfo);
             // Centers the wrapped block across the screen and puts it at 65% of screen height,
             // inside textRect, which starts at 60%.
-            msgPos = new Vector2(TitanTale.ScreenSize.X / 2 - temp.X / 2, TitanTale.ScreenSize.Y * 0.65f);
+            msgPos = new Vector2(TitanTale.ScreenSize.X / 2 - font.MeasureString(currentInfo).X / 2, TitanTale.ScreenSize.Y * 0.65f);
 
             foreach (Button button in navButtons) 
             {
