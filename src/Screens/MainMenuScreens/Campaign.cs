@@ -127,10 +127,9 @@ namespace TitanTale.Screens.MainMenuScreens
 
             villageButtonControl = new VillageButtonControl(this,false);   //Assigns the village control pane
 
-            CampaignButtonController cbc = new CampaignButtonController();
             // Runs after SetUpLevel and the base initialization so that unitButtonControl and the
             // level both exist.
-            DisableButtons(cbc.GetButtons(GetLevelIndex(chapterIndex,LevelIndex)));
+            DisableButtons(new CampaignButtonController().GetButtons(GetLevelIndex(chapterIndex,LevelIndex)));
 
           
 
@@ -224,9 +223,7 @@ namespace TitanTale.Screens.MainMenuScreens
 
                                 // The star count comes from the difficulty chosen in Initialize
                                 // and the outcome of the battle.
-                                int s  = starScore.GetStarCount(PlayerWon);
-
-                                Victory.Initialize(PlayerWon, victoryStats, favoriteUnit,s);
+                                Victory.Initialize(PlayerWon, victoryStats, favoriteUnit, starScore.GetStarCount(PlayerWon));
 
                                 if (FinalLevel && PlayerWon)
                                 {
