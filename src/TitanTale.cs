@@ -80,8 +80,7 @@ namespace TitanTale
         }
         protected override void Initialize()
         {
-            Viewport v = graphics.GraphicsDevice.Viewport;
-            ScreenSize = new Vector2(v.Width, graphics.GraphicsDevice.Viewport.Height);
+            ScreenSize = new Vector2(graphics.GraphicsDevice.Viewport.Width, graphics.GraphicsDevice.Viewport.Height);
             // Scale factor from the 960x540 design size to the real screen. For example, a
             // 1920x1080 screen gives (2, 2) and a 1280x720 screen gives about (1.333, 1.333).
             // Everything placed in design units is multiplied by this value.
