@@ -91,7 +91,7 @@ namespace TitanTale.Screens.MainMenuScreens {
 
             scoreScreen = new ScoreScreen(score, this);
 
-            backButton = new InvisibleButton(new Rectangle((int)0, (int)((TitanTale.ScreenSize.Y - (buttonDimensions * TitanTale.ScaleSize.Y))), (int)(buttonDimensions * TitanTale.ScaleSize.X), (int)(buttonDimensions * TitanTale.ScaleSize.Y)), "Back", this, false);
+            backButton = new InvisibleButton(new Rectangle(0, (int)((TitanTale.ScreenSize.Y - (buttonDimensions * TitanTale.ScaleSize.Y))), (int)(buttonDimensions * TitanTale.ScaleSize.X), (int)(buttonDimensions * TitanTale.ScaleSize.Y)), "Back", this, false);
             backButtonImage = new Button("BackButton", new Vector2(0, Camera.ViewPort().Height), "Back", this, false);
 
             base.Initialize();

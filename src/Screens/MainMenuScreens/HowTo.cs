@@ -230,7 +230,7 @@ namespace TitanTale.Screens.MainMenuScreens
             // Each state updates only the buttons whose hints its overlay shows, so touches on
             // other buttons do nothing. Welcome is the only state that also takes back, and
             // PlayGame swaps the arrows for a full-screen button.
-            switch ((TutorialState)tutorialState)
+            switch (tutorialState)
             {
                 case TutorialState.Welcome:
                     nextButton.Update(gameTime, currentTouch, previousTouch);
@@ -245,7 +245,7 @@ namespace TitanTale.Screens.MainMenuScreens
                     // been dragged to the far end of the map. The .999 threshold rather than 1
                     // allows for float rounding in the percentage.
                     if (Camera.CameraDistancePercentAcrossMap() >= .999f)
-                        tutorialState = (TutorialState)tutorialState + 1;
+                        tutorialState = tutorialState + 1;
                     break;
                 case TutorialState.AtBase:
                     nextButton.Update(gameTime, currentTouch, previousTouch);
@@ -321,7 +321,7 @@ namespace TitanTale.Screens.MainMenuScreens
 
             village.Draw(spriteBatch, true);
 
-            switch ((TutorialState)tutorialState)
+            switch (tutorialState)
             {
                 // Overlay art is drawn full screen at the origin, scaled like the rest of the GUI.
                 // The arrow images are drawn only in states whose Update listens to the matching

@@ -50,7 +50,7 @@ namespace TitanTale.Story.Chapters
         {
             scrollSpeed *= TitanTale.ScaleSize.Y;
             skip = new InvisibleButton(new Rectangle((int)(TitanTale.ScreenSize.X - 100 * TitanTale.ScaleSize.X), (int)(TitanTale.ScreenSize.Y - 100 * TitanTale.ScaleSize.Y), (int)(100 * TitanTale.ScaleSize.X), (int)(100 * TitanTale.ScaleSize.Y)), "Skip", this, false);
-            back = new InvisibleButton(new Rectangle((int)(0), (int)(TitanTale.ScreenSize.Y - 100 * TitanTale.ScaleSize.Y), (int)(100 * TitanTale.ScaleSize.X), (int)(100 * TitanTale.ScaleSize.Y)), "Back", this, false);
+            back = new InvisibleButton(new Rectangle(0, (int)(TitanTale.ScreenSize.Y - 100 * TitanTale.ScaleSize.Y), (int)(100 * TitanTale.ScaleSize.X), (int)(100 * TitanTale.ScaleSize.Y)), "Back", this, false);
             play = new InvisibleButton(new Rectangle((int)(360 * TitanTale.ScaleSize.X), (int)(400 * TitanTale.ScaleSize.Y), (int)(245 * TitanTale.ScaleSize.X), (int)(80 * TitanTale.ScaleSize.Y)), "Play", this, false);
         }
 
