@@ -343,17 +343,17 @@ namespace TitanTale.Screens.MainMenuScreens
             }
             // Offset from screen center for the left and right columns; at scale 1 on an 800 wide
             // screen the columns center at 220 and 580.
-            float mid = 180f * TitanTale.ScaleSize.X;
+            float xOffset = 180f * TitanTale.ScaleSize.X;
 
             // High score sits centered at the top, favorite unit centered at the bottom, the other
             // six in two columns of three.
             statPositions[7] = new Vector2(center.X, 90 * TitanTale.ScaleSize.Y);
-            statPositions[0] = new Vector2(center.X - mid, 155 * TitanTale.ScaleSize.Y);
-            statPositions[1] = new Vector2(center.X - mid, 210 * TitanTale.ScaleSize.Y);
-            statPositions[2] = new Vector2(center.X - mid, 275 * TitanTale.ScaleSize.Y);
-            statPositions[3] = new Vector2(center.X + mid, 155 * TitanTale.ScaleSize.Y);
-            statPositions[6] = new Vector2(center.X + mid, 210 * TitanTale.ScaleSize.Y);
-            statPositions[5] = new Vector2(center.X + mid, 275 * TitanTale.ScaleSize.Y);
+            statPositions[0] = new Vector2(center.X - xOffset, 155 * TitanTale.ScaleSize.Y);
+            statPositions[1] = new Vector2(center.X - xOffset, 210 * TitanTale.ScaleSize.Y);
+            statPositions[2] = new Vector2(center.X - xOffset, 275 * TitanTale.ScaleSize.Y);
+            statPositions[3] = new Vector2(center.X + xOffset, 155 * TitanTale.ScaleSize.Y);
+            statPositions[6] = new Vector2(center.X + xOffset, 210 * TitanTale.ScaleSize.Y);
+            statPositions[5] = new Vector2(center.X + xOffset, 275 * TitanTale.ScaleSize.Y);
             statPositions[4] = new Vector2(center.X, 380 * TitanTale.ScaleSize.Y);
 
         }
