@@ -289,23 +289,23 @@ namespace TitanTale.NeededAssets
         public static SoundEffect GetThrustSound()
         {
             int randomIndex = TitanTale.random.Next(0, 3);
-            SoundEffect deathSound = thrust1;
+            SoundEffect thrustSound = thrust1;
 
             switch (randomIndex)
             {
                 case 0:
-                    deathSound = thrust1;
+                    thrustSound = thrust1;
                     break;
                 case 1:
-                    deathSound = thrust2;
+                    thrustSound = thrust2;
                     break;
                 case 2:
-                    deathSound = thrust3;
+                    thrustSound = thrust3;
                     break;
 
             }
 
-            return deathSound;
+            return thrustSound;
         }
         #endregion
     }
