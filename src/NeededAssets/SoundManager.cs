@@ -221,8 +221,7 @@ namespace TitanTale.NeededAssets
         public static SoundEffect GetWarriorAttackSound()
         {
             int random = TitanTale.random.Next(0, 2);
-            SoundEffect attack = warriorAttack;
-            return attack;
+            return warriorAttack;
 
         }
 
