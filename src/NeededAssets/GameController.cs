@@ -273,10 +273,9 @@ namespace TitanTale.NeededAssets
 
                 if (AIUnits[i].IsDead())
                 {
-                    System.Type classType = GetType();
                     // This compares the exact runtime type, so a subclass of Campaign takes the
                     // non-campaign branch below.
-                    if (classType == typeof(Campaign))
+                    if (GetType() == typeof(Campaign))
                     {
                         if (AIUnits[i].IsDoor() || AIUnits[i].IsBoss())
                         {
