@@ -399,8 +399,8 @@ namespace TitanTale.NeededAssets
             if (playerUnitCount != playerUnits.Count && playerUnits.Count > 0)
             {
                 SortList(playerUnits);
-                if (powers[0] != null) { powers[0].ApplyEffect(playerUnits.Last()); }
-                if (powers[3] != null) { powers[3].ApplyEffect(playerUnits.Last()); }
+                if (powers[(int)Abilities.Rage] != null) { powers[(int)Abilities.Rage].ApplyEffect(playerUnits.Last()); }
+                if (powers[(int)Abilities.Frienzy] != null) { powers[(int)Abilities.Frienzy].ApplyEffect(playerUnits.Last()); }
 
             }
             #endregion
@@ -525,7 +525,7 @@ namespace TitanTale.NeededAssets
                     }
                     #endregion
 
-                if (powers[2] != null) {powers[2].Draw(spriteBatch);}
+                if (powers[(int)Abilities.Storm] != null) {powers[(int)Abilities.Storm].Draw(spriteBatch);}
                 if (Level.drawgodlayer_HealingRain > 0.0f) { Level.godlayer_HealingRain.DrawRain(spriteBatch); }
                 if (Level.drawgodlayer_ThunderStorm > 0.0f) { Level.godlayer_ThunderStorm.Draw(spriteBatch); }
 
