@@ -377,7 +377,7 @@ namespace TitanTale.NeededAssests
                             case MapState.ChapterSelect:
                                 // The main difficulty button texture is picked by the current
                                 // difficulty value (0, 1 or 2).
-                                mainDifButton.Draw(spriteBatch, TextureLibrary.Instance.DifficultyButtons((int)difficulty));
+                                mainDifButton.Draw(spriteBatch, TextureLibrary.Instance.DifficultyButtons(difficulty));
                             break;
 
                             case MapState.LevelSelect:
