@@ -14,7 +14,6 @@ using TitanTale.Story;
 using TitanTale.Screens.MainMenuScreens;
 using TitanTale.Story.Chapters;
 using TitanTale.NeededAssets;
-using System.Reflection;
 
 namespace TitanTale.NeededAssests
 {
@@ -985,8 +984,7 @@ namespace TitanTale.NeededAssests
                 // GetMethod without binding flags finds only public instance methods. Any name
                 // stored in methodAfterTutorial must therefore be a public method of this class
                 // with no parameters.
-                MethodInfo act = this.GetType().GetMethod(methodAfterTutorial);
-                act.Invoke(this, null);
+                this.GetType().GetMethod(methodAfterTutorial).Invoke(this, null);
                 methodAfterTutorial = "";
                 mapState = MapState.ChapterSelect;
             }
