@@ -60,15 +60,15 @@ namespace TitanTale.NeededAssests.ButtonControls
 
         public void Update(GameTime gameTime)
         {
-            float f = (float)gameTime.ElapsedGameTime.TotalSeconds;
+            float delta = (float)gameTime.ElapsedGameTime.TotalSeconds;
             // The elapsed time keeps growing while inactive, so TimeLeft goes negative after the
             // notice hides until Reset sets it back to zero.
-            elapsedTime += f;
+            elapsedTime += delta;
             if (active)
             {
                 // Subtracting moves the notice up the screen, at 40 units per second scaled by
                 // ScaleSize.Y.
-                position.Y += -40.0f * f * TitanTale.ScaleSize.Y;
+                position.Y += -40.0f * delta * TitanTale.ScaleSize.Y;
                 currentScale = maxScale * (elapsedTime / maxTime);
                 if (elapsedTime >= maxTime)
                 {
