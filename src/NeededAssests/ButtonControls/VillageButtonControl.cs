@@ -234,8 +234,8 @@ namespace TitanTale.NeededAssests.ButtonControls
         {
             // The same flag is applied to every button in the group. An empty array changes
             // nothing, and a null array throws when the loop starts.
-            foreach (Button i in buttonGroup)
-                i.SetEnabled(value);
+            foreach (Button button in buttonGroup)
+                button.SetEnabled(value);
         }
 
         public string GetPopTexture(int count)
