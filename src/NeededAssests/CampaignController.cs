@@ -14,7 +14,6 @@ using TitanTale.Story;
 using TitanTale.Screens.MainMenuScreens;
 using TitanTale.Story.Chapters;
 using TitanTale.NeededAssets;
-using System.Reflection;
 
 namespace TitanTale.NeededAssests
 {
@@ -377,7 +376,7 @@ namespace TitanTale.NeededAssests
                             case MapState.ChapterSelect:
                                 // The main difficulty button texture is picked by the current
                                 // difficulty value (0, 1 or 2).
-                                mainDifButton.Draw(spriteBatch, TextureLibrary.Instance.DifficultyButtons((int)difficulty));
+                                mainDifButton.Draw(spriteBatch, TextureLibrary.Instance.DifficultyButtons(difficulty));
                             break;
 
                             case MapState.LevelSelect:
@@ -985,8 +984,7 @@ namespace TitanTale.NeededAssests
                 // GetMethod without binding flags finds only public instance methods. Any name
                 // stored in methodAfterTutorial must therefore be a public method of this class
                 // with no parameters.
-                MethodInfo act = this.GetType().GetMethod(methodAfterTutorial);
-                act.Invoke(this, null);
+                this.GetType().GetMethod(methodAfterTutorial).Invoke(this, null);
                 methodAfterTutorial = "";
                 mapState = MapState.ChapterSelect;
             }

@@ -273,10 +273,9 @@ namespace TitanTale.NeededAssets
 
                 if (AIUnits[i].IsDead())
                 {
-                    System.Type classType = GetType();
                     // This compares the exact runtime type, so a subclass of Campaign takes the
                     // non-campaign branch below.
-                    if (classType == typeof(Campaign))
+                    if (GetType() == typeof(Campaign))
                     {
                         if (AIUnits[i].IsDoor() || AIUnits[i].IsBoss())
                         {
@@ -400,8 +399,8 @@ namespace TitanTale.NeededAssets
             if (playerUnitCount != playerUnits.Count && playerUnits.Count > 0)
             {
                 SortList(playerUnits);
-                if (powers[0] != null) { powers[0].ApplyEffect(playerUnits.Last()); }
-                if (powers[3] != null) { powers[3].ApplyEffect(playerUnits.Last()); }
+                if (powers[(int)Abilities.Rage] != null) { powers[(int)Abilities.Rage].ApplyEffect(playerUnits.Last()); }
+                if (powers[(int)Abilities.Frienzy] != null) { powers[(int)Abilities.Frienzy].ApplyEffect(playerUnits.Last()); }
 
             }
             #endregion
@@ -526,7 +525,7 @@ namespace TitanTale.NeededAssets
                     }
                     #endregion
 
-                if (powers[2] != null) {powers[2].Draw(spriteBatch);}
+                if (powers[(int)Abilities.Storm] != null) {powers[(int)Abilities.Storm].Draw(spriteBatch);}
                 if (Level.drawgodlayer_HealingRain > 0.0f) { Level.godlayer_HealingRain.DrawRain(spriteBatch); }
                 if (Level.drawgodlayer_ThunderStorm > 0.0f) { Level.godlayer_ThunderStorm.Draw(spriteBatch); }
 
